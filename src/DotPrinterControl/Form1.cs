@@ -1,4 +1,3 @@
-using PrinterStatusMonitor;
 using System;
 using System.ComponentModel;
 using System.IO.Ports;
