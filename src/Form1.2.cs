@@ -28,7 +28,7 @@ namespace PTtestDemo
                 {
                     // only bind if it isn't bound already
                     string bindip = "192.168.123.254";
-                    string remoteip = "255.255.255.255";
+                    string remoteip = settings.SearchAddress;
                     ResourceEndpoint = new IPEndPoint(IPAddress.Parse(bindip), 3014);
 
                     ipep = new IPEndPoint(IPAddress.Parse(remoteip), 3014);

@@ -11,6 +11,8 @@ using RestSharp;
 using System.Xml.Serialization;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Runtime.CompilerServices;
+using static LanreFen.Using_Forms.Form4_SettingandTesting;
+using libUsbContorl;
 
 namespace PTtestDemo
 {

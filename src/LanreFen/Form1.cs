@@ -411,7 +411,7 @@ namespace PTtestDemo
                         Int64 length_tmp = Convert.ToInt32(str_buff.Length);
                         if (length_tmp % 2 == 0)
                         {
-                            byte[] databuff = HexToByte(str_buff);
+                            byte[] databuff = HexStringToByteArray(str_buff);
                             SendData_Printer(databuff);
                         }
                         else

@@ -238,7 +238,7 @@ namespace LanreFen.Using_Forms
                 if (!Connected)
                 {
                     String strHostIP = "192.168.123.254";
-                    String sPeer = "255.255.255.255";
+                    String sPeer = PTtestDemo.Properties.Settings.Default.SearchAddress;
                     ResourceEndpoint = new IPEndPoint(IPAddress.Parse(strHostIP), 3014);
                     ipep = new IPEndPoint(IPAddress.Parse(sPeer), 3014);
 

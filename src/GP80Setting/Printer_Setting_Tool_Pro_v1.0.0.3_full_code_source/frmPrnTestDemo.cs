@@ -440,7 +440,7 @@ namespace PTtestDemo
                                     long numhex = Convert.ToInt32(hexstr.Length);
                                     if ((numhex % 2) == 0)
                                     {
-                                        byte[] HexConvBytes = HexToByte(hexstr);
+                                        byte[] HexConvBytes = HexStringToByteArray(hexstr);
                                         if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, HexConvBytes)); else SendData_Printer(HexConvBytes);
                                     }
                                     else MessageBox.Show("Error Hex Data！", "Prompt message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -496,7 +496,7 @@ namespace PTtestDemo
                             long numhex = Convert.ToInt32(hexstr.Length);
                             if ((numhex % 2) == 0)
                             {
-                                byte[] HexConvBytes = HexToByte(hexstr);
+                                byte[] HexConvBytes = HexStringToByteArray(hexstr);
                                 SendData_Printer(HexConvBytes);
                             }
                             else MessageBox.Show("Error Hex Data！", "Prompt message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
@@ -627,7 +627,7 @@ namespace PTtestDemo
         public string HexStrToStr(string[] str, Encoding encode)
         {
             string strRet = "";
-            Byte[] by = HexStrToByte(str);
+            Byte[] by = HexStringToBinary(string.Join(" ", str));
             strRet = encode.GetString(by);
             return strRet;
         }

@@ -15,6 +15,7 @@ using PTtestDemo.Properties;
 using System.Xml.Serialization;
 using LanreFen;
 using LanreFen.Using_Forms;
+using SevenZip;
 
 namespace PTtestDemo
 {
@@ -606,7 +607,7 @@ namespace PTtestDemo
                 int HexStrLength = Convert.ToInt32(HexStr.Length);
                 if (HexStrLength % 2 == 0)
                 {
-                    byte[] HexFile = HexToByte(HexStr);
+                    byte[] HexFile = HexStringToByteArray(HexStr);
                     byte[] all = new byte[szFileLength + CustomCmd.Length + DataLength.Length + HexFile.Length + 1];
                     byte[] FileName = new byte[] { 0x2C};
 

@@ -15,6 +15,7 @@ using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Windows;
 using System.Runtime.InteropServices;
+using libUsbContorl;
 
 namespace PTtestDemo
 {
