@@ -67,7 +67,7 @@ namespace PTtestDemo
         }
 
 
-        void search_ip_printer()
+        internal void search_ip_printer()
         {
             listBox_searchprinterip_fm1.Items.Clear();
             listBox_searchip_fm1.Text = "";

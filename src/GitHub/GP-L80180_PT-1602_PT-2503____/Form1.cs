@@ -761,7 +761,7 @@ namespace PTtestDemo
             return src;
         }
 
-        private List<string> ReadFileToList(string FilePath)
+        internal List<string> ReadFileToList(string FilePath)
         {
             FileStream fs;
             try
