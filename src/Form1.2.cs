@@ -905,7 +905,14 @@ namespace PTtestDemo
 
         public void goto_website(string url)
         {
-            System.Diagnostics.Process.Start(url);
+            try
+            {
+                System.Diagnostics.Process.Start(url);
+            }
+            catch (System.ComponentModel.Win32Exception) //Mono 下网址交给桌面程序打开
+            {
+                System.Diagnostics.Process.Start("xdg-open", url);
+            }
         }
 
         private void ToolStripMenuItem_drvdl_Click(object sender, EventArgs e)

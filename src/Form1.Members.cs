@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing.Printing;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -126,14 +126,29 @@ namespace PTtestDemo
             RecAppend(chkbox_HexRec.Checked ? byteToHexStr(reply) : Encoding.GetEncoding(EncodingType).GetString(reply));
         }
 
-        //默认打印机在前, 然后是已安装的打印机
+        [DllImport("winspool.Drv", EntryPoint = "GetDefaultPrinterA", CharSet = CharSet.Ansi)]
+        static extern bool GetDefaultPrinter(StringBuilder name, ref int size);
+
+        [DllImport("winspool.Drv", EntryPoint = "EnumPrintersA", CharSet = CharSet.Ansi)]
+        static extern bool EnumPrinters(int flags, string name, int level, IntPtr printers, int size, out int needed, out int returned);
+
+        //默认打印机在前, 然后是已安装的打印机 (PRINTER_INFO_4: 名称, 服务器, 属性)
         List<string> GetLocalPrinters()
         {
             List<string> printers = new List<string>();
-            printers.Add(new PrintDocument().PrinterSettings.PrinterName ?? "");
-            foreach (string name in PrinterSettings.InstalledPrinters)
-                if (!printers.Contains(name))
-                    printers.Add(name);
+            StringBuilder name = new StringBuilder(256);
+            int size = name.Capacity, needed, returned;
+            printers.Add(GetDefaultPrinter(name, ref size) ? name.ToString() : "");
+            EnumPrinters(6, null, 4, IntPtr.Zero, 0, out needed, out returned);
+            IntPtr info = Marshal.AllocHGlobal(Math.Max(needed, 1));
+            if (EnumPrinters(6, null, 4, info, needed, out needed, out returned))
+                for (int i = 0; i < returned; i++)
+                {
+                    string printer = Marshal.PtrToStringAnsi(Marshal.ReadIntPtr(info, i * 3 * IntPtr.Size));
+                    if (!printers.Contains(printer))
+                        printers.Add(printer);
+                }
+            Marshal.FreeHGlobal(info);
             return printers;
         }
 
