@@ -205,7 +205,6 @@ namespace PTtestDemo
             this.tabPage_logo = new System.Windows.Forms.TabPage();
             this.button25 = new System.Windows.Forms.Button();
             this.button27 = new System.Windows.Forms.Button();
-            this.pictureBox_NVLogo = new System.Windows.Forms.PictureBox();
             this.button26 = new System.Windows.Forms.Button();
             this.label15 = new System.Windows.Forms.Label();
             this.textBox_PrintLogos = new System.Windows.Forms.TextBox();
@@ -213,6 +212,7 @@ namespace PTtestDemo
             this.radioButton_DW = new System.Windows.Forms.RadioButton();
             this.radioButton_DH = new System.Windows.Forms.RadioButton();
             this.radioButton_DHW = new System.Windows.Forms.RadioButton();
+            this.pictureBox_NVLogo = new System.Windows.Forms.PictureBox();
             this.tabPage_DIP = new System.Windows.Forms.TabPage();
             this.checkBox_DIP1 = new System.Windows.Forms.CheckBox();
             this.checkBox_DIP2 = new System.Windows.Forms.CheckBox();
@@ -471,7 +471,6 @@ namespace PTtestDemo
             this.groupBox_printertype.Location = new System.Drawing.Point(12, 30);
             this.groupBox_printertype.Name = "groupBox_printertype";
             this.groupBox_printertype.Size = new System.Drawing.Size(244, 262);
-            this.groupBox_printertype.TabStop = false;
             this.groupBox_printertype.Text = "打印机类型";
             // 
             // treeView_printertype
@@ -532,7 +531,6 @@ namespace PTtestDemo
             this.groupBox_portselect.Location = new System.Drawing.Point(12, 296);
             this.groupBox_portselect.Name = "groupBox_portselect";
             this.groupBox_portselect.Size = new System.Drawing.Size(244, 284);
-            this.groupBox_portselect.TabStop = false;
             this.groupBox_portselect.Text = "端口选择";
             // 
             // radioButton_COM
@@ -548,21 +546,21 @@ namespace PTtestDemo
             // 
             this.comboBox_COM.Location = new System.Drawing.Point(62, 19);
             this.comboBox_COM.Name = "comboBox_COM";
-            this.comboBox_COM.Size = new System.Drawing.Size(110, 20);
+            this.comboBox_COM.Size = new System.Drawing.Size(118, 20);
             // 
             // button_searchCOM
             // 
-            this.button_searchCOM.Location = new System.Drawing.Point(176, 18);
+            this.button_searchCOM.Location = new System.Drawing.Point(184, 18);
             this.button_searchCOM.Name = "button_searchCOM";
-            this.button_searchCOM.Size = new System.Drawing.Size(62, 23);
+            this.button_searchCOM.Size = new System.Drawing.Size(54, 23);
             this.button_searchCOM.Text = "搜索";
             this.button_searchCOM.Click += new System.EventHandler(this.button_searchCOM_Click);
             // 
             // button_CleanCOM
             // 
-            this.button_CleanCOM.Location = new System.Drawing.Point(176, 18);
+            this.button_CleanCOM.Location = new System.Drawing.Point(184, 18);
             this.button_CleanCOM.Name = "button_CleanCOM";
-            this.button_CleanCOM.Size = new System.Drawing.Size(62, 23);
+            this.button_CleanCOM.Size = new System.Drawing.Size(54, 23);
             this.button_CleanCOM.Text = "重置";
             this.button_CleanCOM.Visible = false;
             this.button_CleanCOM.Click += new System.EventHandler(this.button_CleanCOM_Click);
@@ -578,7 +576,7 @@ namespace PTtestDemo
             // 
             this.comboBox_baudrate.Location = new System.Drawing.Point(62, 45);
             this.comboBox_baudrate.Name = "comboBox_baudrate";
-            this.comboBox_baudrate.Size = new System.Drawing.Size(110, 20);
+            this.comboBox_baudrate.Size = new System.Drawing.Size(118, 20);
             // 
             // label2
             // 
@@ -649,7 +647,6 @@ namespace PTtestDemo
             this.radioButton_LAN.Location = new System.Drawing.Point(8, 128);
             this.radioButton_LAN.Name = "radioButton_LAN";
             this.radioButton_LAN.Size = new System.Drawing.Size(48, 16);
-            this.radioButton_LAN.TabStop = true;
             this.radioButton_LAN.Text = "网口";
             this.radioButton_LAN.CheckedChanged += new System.EventHandler(this.radioButton_LAN_CheckedChanged);
             // 
@@ -659,15 +656,15 @@ namespace PTtestDemo
             "192.168.123.100"});
             this.comboBox_ips_fm1.Location = new System.Drawing.Point(62, 125);
             this.comboBox_ips_fm1.Name = "comboBox_ips_fm1";
-            this.comboBox_ips_fm1.Size = new System.Drawing.Size(110, 20);
+            this.comboBox_ips_fm1.Size = new System.Drawing.Size(118, 20);
             this.comboBox_ips_fm1.SelectedIndexChanged += new System.EventHandler(this.comboBox_ips_fm1_SelectedIndexChanged);
             this.comboBox_ips_fm1.TextChanged += new System.EventHandler(this.comboBox_ips_fm1_TextChanged);
             // 
             // button_searchprinterip
             // 
-            this.button_searchprinterip.Location = new System.Drawing.Point(176, 124);
+            this.button_searchprinterip.Location = new System.Drawing.Point(184, 124);
             this.button_searchprinterip.Name = "button_searchprinterip";
-            this.button_searchprinterip.Size = new System.Drawing.Size(62, 23);
+            this.button_searchprinterip.Size = new System.Drawing.Size(54, 23);
             this.button_searchprinterip.Text = "搜索";
             this.button_searchprinterip.Click += new System.EventHandler(this.button_searchprinterip_Click);
             // 
@@ -701,13 +698,13 @@ namespace PTtestDemo
             // 
             this.cbb_USBList.Location = new System.Drawing.Point(62, 179);
             this.cbb_USBList.Name = "cbb_USBList";
-            this.cbb_USBList.Size = new System.Drawing.Size(110, 20);
+            this.cbb_USBList.Size = new System.Drawing.Size(118, 20);
             // 
             // button_SearchUSB
             // 
-            this.button_SearchUSB.Location = new System.Drawing.Point(176, 178);
+            this.button_SearchUSB.Location = new System.Drawing.Point(184, 178);
             this.button_SearchUSB.Name = "button_SearchUSB";
-            this.button_SearchUSB.Size = new System.Drawing.Size(62, 23);
+            this.button_SearchUSB.Size = new System.Drawing.Size(54, 23);
             this.button_SearchUSB.Text = "搜索";
             this.button_SearchUSB.Click += new System.EventHandler(this.button_SearchUSB_Click);
             // 
@@ -724,7 +721,7 @@ namespace PTtestDemo
             // 
             this.comboBox_Parallel.Location = new System.Drawing.Point(62, 205);
             this.comboBox_Parallel.Name = "comboBox_Parallel";
-            this.comboBox_Parallel.Size = new System.Drawing.Size(110, 20);
+            this.comboBox_Parallel.Size = new System.Drawing.Size(118, 20);
             // 
             // radioButton_DRV
             // 
@@ -805,7 +802,6 @@ namespace PTtestDemo
             this.tabPage_function.Controls.Add(this.groupBox_basicfunction);
             this.tabPage_function.Controls.Add(this.groupBox_ip_setting);
             this.tabPage_function.Controls.Add(this.groupBox_pro_function);
-            this.tabPage_function.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage_function.Location = new System.Drawing.Point(4, 22);
             this.tabPage_function.Name = "tabPage_function";
             this.tabPage_function.Size = new System.Drawing.Size(716, 564);
@@ -910,7 +906,6 @@ namespace PTtestDemo
             this.groupBox_basicfunction.Location = new System.Drawing.Point(119, 199);
             this.groupBox_basicfunction.Name = "groupBox_basicfunction";
             this.groupBox_basicfunction.Size = new System.Drawing.Size(591, 359);
-            this.groupBox_basicfunction.TabStop = false;
             this.groupBox_basicfunction.Text = "基本设置";
             // 
             // button28
@@ -1209,7 +1204,6 @@ namespace PTtestDemo
             this.groupBox_ip_setting.Location = new System.Drawing.Point(119, 199);
             this.groupBox_ip_setting.Name = "groupBox_ip_setting";
             this.groupBox_ip_setting.Size = new System.Drawing.Size(591, 359);
-            this.groupBox_ip_setting.TabStop = false;
             this.groupBox_ip_setting.Text = "网络设置";
             // 
             // button36
@@ -1362,7 +1356,6 @@ namespace PTtestDemo
             this.groupBox_udp_setting_fm1.Location = new System.Drawing.Point(292, 12);
             this.groupBox_udp_setting_fm1.Name = "groupBox_udp_setting_fm1";
             this.groupBox_udp_setting_fm1.Size = new System.Drawing.Size(290, 338);
-            this.groupBox_udp_setting_fm1.TabStop = false;
             this.groupBox_udp_setting_fm1.Text = "当前选择的MAC: ";
             // 
             // button_searchprinter_fm1
@@ -1545,7 +1538,6 @@ namespace PTtestDemo
             this.groupBox_pro_function.Location = new System.Drawing.Point(119, 199);
             this.groupBox_pro_function.Name = "groupBox_pro_function";
             this.groupBox_pro_function.Size = new System.Drawing.Size(591, 359);
-            this.groupBox_pro_function.TabStop = false;
             this.groupBox_pro_function.Text = "高级设置";
             // 
             // button37
@@ -1668,7 +1660,6 @@ namespace PTtestDemo
             this.tabPage_test.Controls.Add(this.button_CheckFontLibrary);
             this.tabPage_test.Controls.Add(this.button_BurnVoice);
             this.tabPage_test.Controls.Add(this.progressBar_SendData);
-            this.tabPage_test.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage_test.Location = new System.Drawing.Point(4, 22);
             this.tabPage_test.Name = "tabPage_test";
             this.tabPage_test.Size = new System.Drawing.Size(716, 564);
@@ -1790,7 +1781,6 @@ namespace PTtestDemo
             this.tabPage_blackmark.Controls.Add(this.button23);
             this.tabPage_blackmark.Controls.Add(this.button24);
             this.tabPage_blackmark.Controls.Add(this.button_BMTestTicket);
-            this.tabPage_blackmark.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage_blackmark.Location = new System.Drawing.Point(4, 22);
             this.tabPage_blackmark.Name = "tabPage_blackmark";
             this.tabPage_blackmark.Size = new System.Drawing.Size(716, 564);
@@ -1930,7 +1920,6 @@ namespace PTtestDemo
             // 
             this.tabPage_logo.Controls.Add(this.button25);
             this.tabPage_logo.Controls.Add(this.button27);
-            this.tabPage_logo.Controls.Add(this.pictureBox_NVLogo);
             this.tabPage_logo.Controls.Add(this.button26);
             this.tabPage_logo.Controls.Add(this.label15);
             this.tabPage_logo.Controls.Add(this.textBox_PrintLogos);
@@ -1938,7 +1927,7 @@ namespace PTtestDemo
             this.tabPage_logo.Controls.Add(this.radioButton_DW);
             this.tabPage_logo.Controls.Add(this.radioButton_DH);
             this.tabPage_logo.Controls.Add(this.radioButton_DHW);
-            this.tabPage_logo.BackColor = System.Drawing.SystemColors.Control;
+            this.tabPage_logo.Controls.Add(this.pictureBox_NVLogo);
             this.tabPage_logo.Location = new System.Drawing.Point(4, 22);
             this.tabPage_logo.Name = "tabPage_logo";
             this.tabPage_logo.Size = new System.Drawing.Size(716, 564);
@@ -1959,14 +1948,6 @@ namespace PTtestDemo
             this.button27.Size = new System.Drawing.Size(150, 30);
             this.button27.Text = "清除Logo";
             this.button27.Click += new System.EventHandler(this.button27_Click);
-            // 
-            // pictureBox_NVLogo
-            // 
-            this.pictureBox_NVLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.pictureBox_NVLogo.Location = new System.Drawing.Point(12, 50);
-            this.pictureBox_NVLogo.Name = "pictureBox_NVLogo";
-            this.pictureBox_NVLogo.Size = new System.Drawing.Size(500, 300);
-            this.pictureBox_NVLogo.TabStop = false;
             // 
             // button26
             // 
@@ -1997,7 +1978,6 @@ namespace PTtestDemo
             this.radioButton_normalHW.Location = new System.Drawing.Point(220, 362);
             this.radioButton_normalHW.Name = "radioButton_normalHW";
             this.radioButton_normalHW.Size = new System.Drawing.Size(72, 16);
-            this.radioButton_normalHW.TabStop = true;
             this.radioButton_normalHW.Text = "单倍宽高";
             // 
             // radioButton_DW
@@ -2024,6 +2004,14 @@ namespace PTtestDemo
             this.radioButton_DHW.Size = new System.Drawing.Size(72, 16);
             this.radioButton_DHW.Text = "双倍宽高";
             // 
+            // pictureBox_NVLogo
+            // 
+            this.pictureBox_NVLogo.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox_NVLogo.Location = new System.Drawing.Point(12, 50);
+            this.pictureBox_NVLogo.Name = "pictureBox_NVLogo";
+            this.pictureBox_NVLogo.Size = new System.Drawing.Size(500, 300);
+            this.pictureBox_NVLogo.TabStop = false;
+            // 
             // tabPage_DIP
             // 
             this.tabPage_DIP.Controls.Add(this.checkBox_DIP1);
@@ -2042,7 +2030,6 @@ namespace PTtestDemo
             this.tabPage_DIP.Controls.Add(this.button_dip_en);
             this.tabPage_DIP.Controls.Add(this.button32);
             this.tabPage_DIP.Controls.Add(this.button9);
-            this.tabPage_DIP.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage_DIP.Location = new System.Drawing.Point(4, 22);
             this.tabPage_DIP.Name = "tabPage_DIP";
             this.tabPage_DIP.Size = new System.Drawing.Size(716, 564);
@@ -2204,7 +2191,6 @@ namespace PTtestDemo
             this.tabPage_senddata.Controls.Add(this.groupBox_rec);
             this.tabPage_senddata.Controls.Add(this.groupBox_count);
             this.tabPage_senddata.Controls.Add(this.groupBox_buffer);
-            this.tabPage_senddata.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage_senddata.Location = new System.Drawing.Point(4, 22);
             this.tabPage_senddata.Name = "tabPage_senddata";
             this.tabPage_senddata.Size = new System.Drawing.Size(716, 564);
@@ -2370,7 +2356,6 @@ namespace PTtestDemo
             this.groupBox_rec.Location = new System.Drawing.Point(6, 370);
             this.groupBox_rec.Name = "groupBox_rec";
             this.groupBox_rec.Size = new System.Drawing.Size(460, 188);
-            this.groupBox_rec.TabStop = false;
             this.groupBox_rec.Text = "接收区";
             // 
             // Checkbox_OpenRecData
@@ -2425,7 +2410,6 @@ namespace PTtestDemo
             this.groupBox_count.Location = new System.Drawing.Point(472, 6);
             this.groupBox_count.Name = "groupBox_count";
             this.groupBox_count.Size = new System.Drawing.Size(238, 176);
-            this.groupBox_count.TabStop = false;
             this.groupBox_count.Text = "计数测试";
             // 
             // label21
@@ -2528,7 +2512,6 @@ namespace PTtestDemo
             this.groupBox_buffer.Location = new System.Drawing.Point(472, 188);
             this.groupBox_buffer.Name = "groupBox_buffer";
             this.groupBox_buffer.Size = new System.Drawing.Size(238, 370);
-            this.groupBox_buffer.TabStop = false;
             this.groupBox_buffer.Text = "暂存区";
             // 
             // chkbox_UseListbox
@@ -2654,7 +2637,6 @@ namespace PTtestDemo
             this.tabPage_Pro.Controls.Add(this.button_speedtest);
             this.tabPage_Pro.Controls.Add(this.button_CommandsList);
             this.tabPage_Pro.Controls.Add(this.groupBox_crc);
-            this.tabPage_Pro.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage_Pro.Location = new System.Drawing.Point(4, 22);
             this.tabPage_Pro.Name = "tabPage_Pro";
             this.tabPage_Pro.Size = new System.Drawing.Size(716, 564);
@@ -2742,7 +2724,6 @@ namespace PTtestDemo
             this.groupBox_crc.Location = new System.Drawing.Point(6, 100);
             this.groupBox_crc.Name = "groupBox_crc";
             this.groupBox_crc.Size = new System.Drawing.Size(704, 150);
-            this.groupBox_crc.TabStop = false;
             this.groupBox_crc.Text = "CRC文件";
             // 
             // button_CRCSend
@@ -2818,7 +2799,6 @@ namespace PTtestDemo
             this.tabPage5.Controls.Add(this.testbox);
             this.tabPage5.Controls.Add(this.button_cleantestbox);
             this.tabPage5.Controls.Add(this.label_test);
-            this.tabPage5.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage5.Location = new System.Drawing.Point(4, 22);
             this.tabPage5.Name = "tabPage5";
             this.tabPage5.Size = new System.Drawing.Size(716, 564);
@@ -2856,7 +2836,6 @@ namespace PTtestDemo
             this.tabPage6.Controls.Add(this.button8);
             this.tabPage6.Controls.Add(this.button15_1);
             this.tabPage6.Controls.Add(this.comboBox_PrintCodepage);
-            this.tabPage6.BackColor = System.Drawing.SystemColors.Control;
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Size = new System.Drawing.Size(716, 564);
@@ -3276,7 +3255,6 @@ namespace PTtestDemo
         private System.Windows.Forms.TabPage tabPage_logo;
         private System.Windows.Forms.Button button25;
         private System.Windows.Forms.Button button27;
-        private System.Windows.Forms.PictureBox pictureBox_NVLogo;
         private System.Windows.Forms.Button button26;
         private System.Windows.Forms.Label label15;
         private System.Windows.Forms.TextBox textBox_PrintLogos;
@@ -3284,6 +3262,7 @@ namespace PTtestDemo
         private System.Windows.Forms.RadioButton radioButton_DW;
         private System.Windows.Forms.RadioButton radioButton_DH;
         private System.Windows.Forms.RadioButton radioButton_DHW;
+        private System.Windows.Forms.PictureBox pictureBox_NVLogo;
         private System.Windows.Forms.TabPage tabPage_DIP;
         private System.Windows.Forms.CheckBox checkBox_DIP1;
         private System.Windows.Forms.CheckBox checkBox_DIP2;
