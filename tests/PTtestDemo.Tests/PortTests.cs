@@ -1,0 +1,68 @@
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PTtestDemo.Tests
+{
+    // Job 3: every port delivers what the send button builds.
+    public class PortTests
+    {
+        static void Send(string text)
+        {
+            Ui.Do(() =>
+            {
+                Ui.Get<CheckBox>("checkBoxHex").Checked = false;
+                Ui.Get<CheckBox>("checkBoxQRMode").Checked = false;
+                Ui.Get<CheckBox>("Checkbox_OpenRecData").Checked = false;
+                Ui.Get<TextBox>("txtSend").Text = text;
+            });
+            Ui.Click("btnsenddata");
+        }
+
+        [Fact]
+        public void EachPortDeliversTheBytes()
+        {
+            using (Printer printer = new Printer())
+            {
+                Ui.UseLan();
+                Send("LAN short");
+                Assert.Equal("LAN short", Encoding.ASCII.GetString(printer.Received()));
+            }
+
+            Ui.Check("radioButton_USB");
+            Send("USB data");
+            Ui.Check("radioButton_PAR");
+            Send("LPT data");
+            Ui.Do(() =>
+            {
+                Ui.Get<RadioButton>("radioButton_DRV").Checked = true;
+                Ui.Get<ComboBox>("comboBox_DriverList").SelectedIndex = 0;
+            });
+            Send("DRV data");
+            Assert.StartsWith("USB data", File.ReadAllText(Path.Combine(Ui.UsbDir, "lp0")));
+            Assert.StartsWith("LPT data", File.ReadAllText(Path.Combine(Ui.LptDir, "lp0")));
+            Assert.EndsWith("DRV data", File.ReadAllText(Path.Combine(Ui.SpoolDir, "Test Printer.prn")));
+        }
+
+        [Fact]
+        public void TheLongConnectionStaysOpenAndSends()
+        {
+            using (Printer printer = new Printer())
+            {
+                Ui.UseLan();
+                Ui.Do(() =>
+                {
+                    Ui.Get<Control>("ipAddressControl1").Text = "127.0.0.1";
+                    Ui.Get<CheckBox>("checkBox_LongConnect").Checked = true;
+                });
+                Send("first");
+                Thread.Sleep(1000);
+                Send("LONG");
+                Ui.Check("checkBox_LongConnect", false);
+                Assert.EndsWith("LONG", Encoding.ASCII.GetString(printer.Received()));
+            }
+        }
+    }
+}

@@ -1,0 +1,155 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
+using Microsoft.Win32;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using PTtestDemo;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PTtestDemo.Tests
+{
+    // The program's main window, started once on a UI thread of its own as Program.Main starts it;
+    // tests reach its controls by name and act on them on that thread, as a person would.
+    static class Ui
+    {
+        public static readonly string UsbDir = Folder("usb"), LptDir = Folder("lpt"), SpoolDir = Folder("spool");
+        static Form1 form;
+        static Exception failure;
+
+        static string Folder(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "pttest-" + name);
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "lp0"), new byte[0]);
+            return dir;
+        }
+
+        public static ApplicationSettingsBase Settings
+        {
+            get { return (ApplicationSettingsBase)typeof(Form1).Assembly.GetType("PTtestDemo.Properties.Settings").GetProperty("Default").GetValue(null); }
+        }
+
+        public static Form1 Form
+        {
+            get
+            {
+                if (form != null)
+                    return form;
+                Environment.SetEnvironmentVariable("LIBUSBCONTORL_USB_DIR", UsbDir);
+                Environment.SetEnvironmentVariable("LIBUSBCONTORL_LPT_DIR", LptDir);
+                Environment.SetEnvironmentVariable("WINSPOOL_DIR", SpoolDir);
+                File.WriteAllText(Path.Combine(SpoolDir, "printers"), "Test Printer\n");
+                Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\SerialComm").SetValue(@"\Device\Serial0", "COM1");
+                Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports").SetValue(@"\Device\Parallel0", @"\DosDevices\LPT1");
+                Settings.Reset();
+                Settings["SearchAddress"] = "127.0.0.1";
+                ManualResetEvent shown = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                    Application.ThreadException += (s, e) => failure = e.Exception;
+                    form = new Form1();
+                    form.Shown += (s, e) => shown.Set();
+                    Application.Run(form);
+                });
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.IsBackground = true;
+                thread.Start();
+                shown.WaitOne(30000);
+                return form;
+            }
+        }
+
+        public static T Get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+        }
+
+        // Runs the action on the UI thread; an exception a handler left to the program fails the test.
+        public static void Do(Action action)
+        {
+            Form.Invoke(action);
+            Exception thrown = failure;
+            failure = null;
+            if (thrown != null)
+                throw new Exception("the program failed", thrown);
+        }
+
+        // Starts a control's action that opens a modal dialog, and gives the dialog once it is open.
+        public static T Dialog<T>(Action open) where T : Form
+        {
+            Form.BeginInvoke(open);
+            for (int i = 0; i < 100; i++)
+            {
+                Thread.Sleep(100);
+                T dialog = null;
+                Form.Invoke(new Action(() => dialog = Application.OpenForms.OfType<T>().FirstOrDefault()));
+                if (dialog != null)
+                    return dialog;
+            }
+            throw new TimeoutException(typeof(T).Name + " did not open");
+        }
+
+        public static object Call(string method, params object[] args)
+        {
+            object result = null;
+            Do(() => result = typeof(Form1).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Form, args));
+            return result;
+        }
+
+        // Brings the button's tab page and group to the front, as a person would, and clicks it.
+        public static void Click(string button)
+        {
+            Do(() =>
+            {
+                Button control = Get<Button>(button);
+                for (Control parent = control; parent != null; parent = parent.Parent)
+                {
+                    if (parent is TabPage)
+                        ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                    if (parent is GroupBox)
+                        parent.BringToFront();
+                }
+                control.PerformClick();
+            });
+        }
+
+        public static void Text(string control, string text)
+        {
+            Do(() => Get<Control>(control).Text = text);
+        }
+
+        public static void Check(string box, bool value = true)
+        {
+            Do(() =>
+            {
+                object control = Get<object>(box);
+                if (control is RadioButton)
+                    ((RadioButton)control).Checked = value;
+                else
+                    ((CheckBox)control).Checked = value;
+            });
+        }
+
+        public static void Select(string combo, int index)
+        {
+            Do(() => Get<ComboBox>(combo).SelectedIndex = index);
+        }
+
+        // The LAN port at this machine's printer of the test.
+        public static void UseLan()
+        {
+            Do(() =>
+            {
+                Get<CheckBox>("checkBox_LongConnect").Checked = false;
+                Get<RadioButton>("radioButton_LAN").Checked = true;
+                Get<ComboBox>("comboBox_ips_fm1").Text = "127.0.0.1";
+            });
+        }
+    }
+}
