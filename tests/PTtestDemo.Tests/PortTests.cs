@@ -18,6 +18,7 @@ namespace PTtestDemo.Tests
                 Ui.Get<CheckBox>("Checkbox_OpenRecData").Checked = false;
                 Ui.Get<TextBox>("txtSend").Text = text;
             });
+            Ui.WaitForTimer();
             Ui.Click("btnsenddata");
         }
 

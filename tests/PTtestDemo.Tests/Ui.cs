@@ -102,21 +102,29 @@ namespace PTtestDemo.Tests
             return result;
         }
 
-        // Brings the button's tab page and group to the front, as a person would, and clicks it.
+        // Lets the window's timer enable the buttons that follow the controls just set.
+        public static void WaitForTimer()
+        {
+            Thread.Sleep(1100);
+        }
+
+        // Brings the button's tab page and group to the front, as a person would, and gives the button.
+        public static Button Reach(string button)
+        {
+            Button control = Get<Button>(button);
+            for (Control parent = control; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                if (parent is GroupBox)
+                    parent.BringToFront();
+            }
+            return control;
+        }
+
         public static void Click(string button)
         {
-            Do(() =>
-            {
-                Button control = Get<Button>(button);
-                for (Control parent = control; parent != null; parent = parent.Parent)
-                {
-                    if (parent is TabPage)
-                        ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
-                    if (parent is GroupBox)
-                        parent.BringToFront();
-                }
-                control.PerformClick();
-            });
+            Do(() => Reach(button).PerformClick());
         }
 
         public static void Text(string control, string text)

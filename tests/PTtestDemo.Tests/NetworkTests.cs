@@ -1,0 +1,77 @@
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using LanreFen;
+using Xunit;
+
+namespace PTtestDemo.Tests
+{
+    // Jobs 4, 5 and 6: the UDP search, the network settings over UDP, the ping.
+    public class NetworkTests
+    {
+        [Fact]
+        public void TheSearchListsThePrinterAndItsIpBecomesTheConnectionIp()
+        {
+            using (new UdpPrinter())
+            {
+                Ui.Text("comboBox_ips_fm1", "192.168.123.100");
+                Ui.Click("button_searchprinterip");
+                Ui.Do(() =>
+                {
+                    Assert.Equal(UdpPrinter.Answer, Ui.Get<ListBox>("listBox_searchprinterip_fm1").Items[0]);
+                    Assert.Equal("127.0.0.1", Ui.Get<ComboBox>("comboBox_ips_fm1").Text);
+                    Assert.True(Ui.Get<RadioButton>("radioButton_LAN").Checked);
+                });
+            }
+        }
+
+        [Fact]
+        public void TheSearchDialogPutsTheChosenIpIntoTheConnection()
+        {
+            using (new UdpPrinter())
+            {
+                Ui.Text("comboBox_ips_fm1", "192.168.123.100");
+                Form2_SearchIP dialog = Ui.Dialog<Form2_SearchIP>(() => Ui.Reach("button_openFm2").PerformClick());
+                Thread.Sleep(800);
+                Ui.Do(() =>
+                {
+                    ListBox found = (ListBox)dialog.Controls.Find("listBox_printers_fm2", true)[0];
+                    found.SelectedIndex = 0;
+                    ((Button)dialog.Controls.Find("button_ok_fm2", true)[0]).PerformClick();
+                });
+                Ui.Do(() => Assert.Equal("127.0.0.1", Ui.Get<ComboBox>("comboBox_ips_fm1").Text));
+            }
+        }
+
+        [Fact]
+        public void TheChosenPrinterTakesANewIpOverUdp()
+        {
+            using (UdpPrinter printer = new UdpPrinter())
+            {
+                Ui.Click("button_searchprinter_fm1");
+                Ui.Do(() => Ui.Get<ListBox>("listBox_searchip_fm1").SelectedIndex = 0);
+                Ui.Do(() =>
+                {
+                    Assert.Equal("127.0.0.254", Ui.Get<Control>("ipAddressControl_udp_setting_gateway_fm1").Text);
+                    Ui.Get<Control>("ipAddressControl_udp_setting_ip_fm1").Text = "127.0.0.9";
+                });
+                Ui.Click("button_setip_udp");
+                string sent = printer.Received();
+                Assert.StartsWith("B[", sent);
+                Assert.EndsWith("]YJKE02GPRINTERGPI127.0.0.9", sent);
+            }
+        }
+
+        [Fact]
+        public void PingShowsTheIpOnline()
+        {
+            Ui.Do(() =>
+            {
+                Ui.Get<CheckBox>("checkBox_enable_dhcp").Checked = false;
+                Ui.Get<Control>("ipAddressControl_udp_setting_ip_fm1").Text = "127.0.0.1";
+            });
+            Ui.Click("button_ping_test");
+            Ui.Do(() => Assert.Equal("结果:已在线", Ui.Get<Label>("label_ping_result").Text));
+        }
+    }
+}
