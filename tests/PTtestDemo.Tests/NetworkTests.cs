@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using LanreFen;
 using Xunit;
 
 namespace PTtestDemo.Tests
@@ -31,13 +30,12 @@ namespace PTtestDemo.Tests
             using (new UdpPrinter())
             {
                 Ui.Text("comboBox_ips_fm1", "192.168.123.100");
-                Form2_SearchIP dialog = Ui.Dialog<Form2_SearchIP>(() => Ui.Reach("button_openFm2").PerformClick());
+                Form dialog = Ui.Dialog("Form2_SearchIP", () => Ui.Reach("button_openFm2").PerformClick());
                 Thread.Sleep(800);
                 Ui.Do(() =>
                 {
-                    ListBox found = (ListBox)dialog.Controls.Find("listBox_printers_fm2", true)[0];
-                    found.SelectedIndex = 0;
-                    ((Button)dialog.Controls.Find("button_ok_fm2", true)[0]).PerformClick();
+                    Ui.Find<ListBox>(dialog, "listBox_printers_fm2").SelectedIndex = 0;
+                    Ui.Find<Button>(dialog, "button_ok_fm2").PerformClick();
                 });
                 Ui.Do(() => Assert.Equal("127.0.0.1", Ui.Get<ComboBox>("comboBox_ips_fm1").Text));
             }

@@ -17,9 +17,34 @@ namespace PTtestDemo.Tests
     // tests reach its controls by name and act on them on that thread, as a person would.
     static class Ui
     {
+        // The program finds its files as BaseDirectory + name, as when it runs from its own folder.
+        public static readonly string ProgramDir = SetProgramDir();
         public static readonly string UsbDir = Folder("usb"), LptDir = Folder("lpt"), SpoolDir = Folder("spool");
+        static readonly bool prepared = Prepare();
         static Form1 form;
         static Exception failure;
+
+        static string SetProgramDir()
+        {
+            AppDomainSetup setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
+            setup.ApplicationBase = Path.GetDirectoryName(typeof(Ui).Assembly.Location) + "/";
+            return AppDomain.CurrentDomain.BaseDirectory;
+        }
+
+        // This machine's printers for the program: USB and LPT device files, a driver printer, COM1 and
+        // LPT1 in the registry; the settings as at a first start, the search at this machine.
+        static bool Prepare()
+        {
+            Environment.SetEnvironmentVariable("LIBUSBCONTORL_USB_DIR", UsbDir);
+            Environment.SetEnvironmentVariable("LIBUSBCONTORL_LPT_DIR", LptDir);
+            Environment.SetEnvironmentVariable("WINSPOOL_DIR", SpoolDir);
+            File.WriteAllText(Path.Combine(SpoolDir, "printers"), "Test Printer\n");
+            Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\SerialComm").SetValue(@"\Device\Serial0", "COM1");
+            Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports").SetValue(@"\Device\Parallel0", @"\DosDevices\LPT1");
+            Settings.Reset();
+            Settings["SearchAddress"] = "127.0.0.1";
+            return true;
+        }
 
         static string Folder(string name)
         {
@@ -40,14 +65,6 @@ namespace PTtestDemo.Tests
             {
                 if (form != null)
                     return form;
-                Environment.SetEnvironmentVariable("LIBUSBCONTORL_USB_DIR", UsbDir);
-                Environment.SetEnvironmentVariable("LIBUSBCONTORL_LPT_DIR", LptDir);
-                Environment.SetEnvironmentVariable("WINSPOOL_DIR", SpoolDir);
-                File.WriteAllText(Path.Combine(SpoolDir, "printers"), "Test Printer\n");
-                Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\SerialComm").SetValue(@"\Device\Serial0", "COM1");
-                Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports").SetValue(@"\Device\Parallel0", @"\DosDevices\LPT1");
-                Settings.Reset();
-                Settings["SearchAddress"] = "127.0.0.1";
                 ManualResetEvent shown = new ManualResetEvent(false);
                 Thread thread = new Thread(() =>
                 {
@@ -81,18 +98,18 @@ namespace PTtestDemo.Tests
         }
 
         // Starts a control's action that opens a modal dialog, and gives the dialog once it is open.
-        public static T Dialog<T>(Action open) where T : Form
+        public static Form Dialog(string name, Action open)
         {
             Form.BeginInvoke(open);
             for (int i = 0; i < 100; i++)
             {
                 Thread.Sleep(100);
-                T dialog = null;
-                Form.Invoke(new Action(() => dialog = Application.OpenForms.OfType<T>().FirstOrDefault()));
+                Form dialog = null;
+                Form.Invoke(new Action(() => dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name)));
                 if (dialog != null)
                     return dialog;
             }
-            throw new TimeoutException(typeof(T).Name + " did not open");
+            throw new TimeoutException(name + " did not open");
         }
 
         public static object Call(string method, params object[] args)
@@ -120,6 +137,11 @@ namespace PTtestDemo.Tests
                     parent.BringToFront();
             }
             return control;
+        }
+
+        public static T Find<T>(Form dialog, string name) where T : Control
+        {
+            return (T)dialog.Controls.Find(name, true)[0];
         }
 
         public static void Click(string button)
