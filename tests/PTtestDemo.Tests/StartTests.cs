@@ -13,7 +13,7 @@ namespace PTtestDemo.Tests
             Thread.Sleep(1500);
             Ui.Do(() =>
             {
-                Assert.Equal("打印机设置工具 v1.0.0.3", form.Text);
+                Assert.Equal("打印机设置工具 v" + Application.ProductVersion, form.Text);
                 Assert.StartsWith("USB?: vid_0000&pid_0000", Ui.Get<ComboBox>("cbb_USBList").Text);
                 Assert.Equal("LPT1", Ui.Get<ComboBox>("comboBox_Parallel").Text);
                 Assert.Equal("Test Printer", Ui.Get<ComboBox>("comboBox_DriverList").Items[0]);

@@ -140,7 +140,7 @@ namespace PTtestDemo.Tests
                 Assert.True(Ui.Form.TopMost);
                 Ui.Get<CheckBox>("checkBox_TopMost").Checked = false;
             });
-            for (int i = 0; i < 30 && !File.Exists(opened); i++)
+            for (int i = 0; i < 30 && !(File.Exists(opened) && new FileInfo(opened).Length > 0); i++)
                 Thread.Sleep(100);
             Assert.Equal("http://www.vendor.example/download.asp?lan=zh-en&skin=4&id=9\n", File.ReadAllText(opened));
         }

@@ -22,6 +22,7 @@ namespace PTtestDemo.Tests
         public static readonly string UsbDir = Folder("usb"), LptDir = Folder("lpt"), SpoolDir = Folder("spool");
         static readonly bool prepared = Prepare();
         static Form1 form;
+        static readonly ApplicationContext context = new ApplicationContext();
         static Exception failure;
 
         static string SetProgramDir()
@@ -72,8 +73,15 @@ namespace PTtestDemo.Tests
                     Application.ThreadException += (s, e) => failure = e.Exception;
                     form = new Form1();
                     form.Shown += (s, e) => shown.Set();
-                    Application.Run(form);
+                    form.Show();
+                    Application.Run(context);
                 });
+                // At the end the message loop stops without closing the window (closing asks the user).
+                AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+                {
+                    form.Invoke(new Action(context.ExitThread));
+                    thread.Join(5000);
+                };
                 thread.SetApartmentState(ApartmentState.STA);
                 thread.IsBackground = true;
                 thread.Start();
