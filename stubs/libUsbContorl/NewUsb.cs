@@ -61,21 +61,17 @@ namespace libUsbContorl
 
         static void Write(int fd, byte[] data, int length)
         {
-            byte[] rest = data;
-            while (fd >= 0 && length > 0)
+            for (int sent = 0; fd >= 0 && sent < length;)
             {
-                int n = write(fd, rest, (IntPtr)length);
-                if (n < 0)
-                {
-                    if (Marshal.GetLastWin32Error() != 11) // EAGAIN: the device is busy
-                        return;
+                byte[] rest = new byte[length - sent];
+                Array.Copy(data, sent, rest, 0, rest.Length);
+                int n = write(fd, rest, (IntPtr)rest.Length);
+                if (n >= 0)
+                    sent += n;
+                else if (Marshal.GetLastWin32Error() == 11) // EAGAIN: the device is busy
                     Thread.Sleep(10);
-                    continue;
-                }
-                length -= n;
-                rest = new byte[length];
-                Array.Copy(data, data.Length - length, rest, 0, length);
-                data = rest;
+                else
+                    return;
             }
         }
 
