@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -45,6 +46,32 @@ namespace PTtestDemo.Tests
             Assert.StartsWith("USB data", File.ReadAllText(Path.Combine(Ui.UsbDir, "lp0")));
             Assert.StartsWith("LPT data", File.ReadAllText(Path.Combine(Ui.LptDir, "lp0")));
             Assert.EndsWith("DRV data", File.ReadAllText(Path.Combine(Ui.SpoolDir, "Test Printer.prn")));
+        }
+
+        [Fact]
+        public void TheSerialPortDeliversTheBytes()
+        {
+            using (Printer printer = new Printer())
+            using (Process cable = Process.Start("socat", "pty,link=COM1,raw,echo=0 tcp:127.0.0.1:9100"))
+            {
+                try
+                {
+                    for (int i = 0; i < 50 && !File.Exists("COM1"); i++)
+                        Thread.Sleep(100);
+                    Ui.Do(() =>
+                    {
+                        Ui.Get<RadioButton>("radioButton_COM").Checked = true;
+                        Ui.Get<ComboBox>("comboBox_COM").Text = "COM1";
+                    });
+                    Send("COM data");
+                    Assert.Equal("COM data", Encoding.ASCII.GetString(printer.Received()));
+                }
+                finally
+                {
+                    cable.Kill();
+                    File.Delete("COM1");
+                }
+            }
         }
 
         [Fact]
