@@ -5,20 +5,7 @@ namespace LanreFen
     //标准CRC-32 (多项式0xEDB88320, 同zlib)
     public static class CRC32
     {
-        private static readonly uint[] table = MakeTable();
-
-        private static uint[] MakeTable()
-        {
-            uint[] t = new uint[256];
-            for (uint i = 0; i < 256; i++)
-            {
-                uint c = i;
-                for (int k = 0; k < 8; k++)
-                    c = (c & 1) != 0 ? 0xEDB88320 ^ (c >> 1) : c >> 1;
-                t[i] = c;
-            }
-            return t;
-        }
+        private static readonly uint[] table = PTtestDemo.Form1.InitializeTable(0xEDB88320);
 
         //返回大写十六进制, 无前导0
         public static string GetFileCRC32(string path)

@@ -540,7 +540,7 @@ namespace PTtestDemo
                 extr.BeginExtractArchive(@"D:\Temp\TEST");
             }
         }
-        private static uint[] InitializeTable(uint polynomial)
+        internal static uint[] InitializeTable(uint polynomial)
         {
             uint[] createTable = new uint[256];
             for (uint i = 0; i < 256; i++)
