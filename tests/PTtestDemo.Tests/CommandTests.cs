@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.Reflection;
 using System.Resources;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -81,6 +84,33 @@ namespace PTtestDemo.Tests
                 Ui.Click("button5");
             });
             Assert.Equal(gc, new ArraySegment<byte>(sent, 4, sent.Length - 4));
+        }
+
+        [Fact]
+        public async Task TheFontCheckPrintsItsPageWithoutTouchingTheWindowFromItsWorker()
+        {
+            byte[] sent;
+            using (Printer printer = new Printer())
+            {
+                Ui.UseLan();
+                Ui.Click("button_checkport");
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    // backgroundWorker1 runs its DoWork on a thread that is not the window's
+                    await Task.Run(() => typeof(Form1).GetMethod("backgroundWorker1_DoWork", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(Ui.Form, new object[] { null, new DoWorkEventArgs(null) }));
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
+                sent = printer.Received();
+            }
+            Assert.Equal(Bytes(0x1B, 0x40), new ArraySegment<byte>(sent, 0, 2));
+            Assert.Equal(Bytes(0xB0, 0xA1, 0xB0, 0xA2), new ArraySegment<byte>(sent, 28, 4));
+            Assert.Equal(Bytes(0xFD, 0xFE, 0x0A, 0x1F, 0x1B, 0x1F, 0xEF, 0x11, 0x12, 0x13, 0x11, 0x1D, 0x56, 0x41, 0x32, 0x1B, 0x40),
+                new ArraySegment<byte>(sent, sent.Length - 17, 17));
         }
 
         [Fact]

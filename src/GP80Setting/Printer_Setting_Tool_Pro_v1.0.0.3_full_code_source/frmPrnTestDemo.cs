@@ -895,7 +895,7 @@ namespace PTtestDemo
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            KS(backgroundWorker1, e);
+            this.Invoke(new MethodInvoker(() => { KS(backgroundWorker1, e); }));//KS 发送时会改动窗口控件，交给 Main UI 线程
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
