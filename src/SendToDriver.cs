@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Text;
 
@@ -20,20 +19,7 @@ namespace LanreFen
         public static extern bool OpenPrinter([MarshalAs(UnmanagedType.LPStr)] string szPrinter, out IntPtr hPrinter, IntPtr pd);
 
         [DllImport("winspool.Drv", EntryPoint = "ClosePrinter", SetLastError = true, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
-        private static extern bool ClosePrinterNative(IntPtr hPrinter);
-
-        //只关闭本类打开的句柄; 其它值(如打印机名的指针)同Windows的无效句柄一样返回false
-        private static readonly HashSet<IntPtr> opened = new HashSet<IntPtr>();
-
-        public static bool ClosePrinter(IntPtr hPrinter)
-        {
-            lock (opened)
-            {
-                if (!opened.Remove(hPrinter))
-                    return false;
-            }
-            return ClosePrinterNative(hPrinter);
-        }
+        public static extern bool ClosePrinter(IntPtr hPrinter);
 
         [DllImport("winspool.Drv", EntryPoint = "StartDocPrinterA", SetLastError = true, CharSet = CharSet.Ansi, ExactSpelling = true, CallingConvention = CallingConvention.StdCall)]
         public static extern bool StartDocPrinter(IntPtr hPrinter, int level, [In] ref DOC_INFO_1 di);
@@ -61,8 +47,6 @@ namespace LanreFen
 
             if (OpenPrinter(printerName.Normalize(), out hPrinter, IntPtr.Zero))
             {
-                lock (opened)
-                    opened.Add(hPrinter);
                 if (StartDocPrinter(hPrinter, 1, ref di))
                 {
                     if (StartPagePrinter(hPrinter))

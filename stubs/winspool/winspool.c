@@ -2,15 +2,20 @@
    beside PTtestDemo.exe, where Mono finds it for DllImport("winspool.Drv").
    The installed printers are the lines of the file "printers" in the spool folder ($WINSPOOL_DIR, default
    /tmp/winspool), the first being the default one; EnumPrintersA (level 4) and GetDefaultPrinterA list them.
-   OpenPrinter takes only those names; each document's bytes are appended to "<printer name>.prn" there. */
+   OpenPrinter takes only those names; each document's bytes are appended to "<printer name>.prn" there.
+   ClosePrinter, as Windows', refuses what is not an open handle (PTtestDemo's Close_Printer hands it a name). */
 #include <errno.h>
+#include <pthread.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
 
 typedef struct { char *name, *file, *type; } DOC_INFO_1A;
 typedef struct { char *name, *server; unsigned attributes; } PRINTER_INFO_4A;
-typedef struct { FILE *doc; char name[256]; } Printer;
+typedef struct Printer { FILE *doc; char name[256]; struct Printer *next; } Printer;
+
+static Printer *opened; /* the handles OpenPrinterA gave that ClosePrinter has not closed */
+static pthread_mutex_t opened_lock = PTHREAD_MUTEX_INITIALIZER;
 
 static const char *folder(void) { const char *d = getenv("WINSPOOL_DIR"); return d && *d ? d : "/tmp/winspool"; }
 
@@ -37,6 +42,10 @@ int OpenPrinterA(const char *name, void **handle, void *defaults)
         if (strcmp(known, name) == 0) {
             Printer *p = calloc(1, sizeof *p);
             snprintf(p->name, sizeof p->name, "%s", name);
+            pthread_mutex_lock(&opened_lock);
+            p->next = opened;
+            opened = p;
+            pthread_mutex_unlock(&opened_lock);
             *handle = p;
             return 1;
         }
@@ -77,7 +86,13 @@ int EndDocPrinter(Printer *p)
 
 int ClosePrinter(Printer *p)
 {
-    if (!p) return 0;
+    pthread_mutex_lock(&opened_lock);
+    Printer **at = &opened;
+    while (*at && *at != p) at = &(*at)->next;
+    int found = p && *at;
+    if (found) *at = p->next;
+    pthread_mutex_unlock(&opened_lock);
+    if (!found) { errno = 6; return 0; } /* ERROR_INVALID_HANDLE */
     if (p->doc) fclose(p->doc);
     free(p);
     return 1;
