@@ -909,7 +909,15 @@ namespace PTtestDemo
         private static void ReadCallback(IAsyncResult ar)
         {
             ReceiveObject receive = (ReceiveObject)ar.AsyncState;
-            int num = receive.Client.EndReceive(ar);
+            int num = 0;
+            try
+            {
+                num = receive.Client.EndReceive(ar);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex.Message);  //ReceiveData 超时后已关闭套接字
+            }
             if (num > 0)
             {
                 try

@@ -26,6 +26,7 @@ namespace libUsbContorl
         public static List<string> mCurrentDevicePath = new List<string>();
         static List<string> usbNodes = new List<string>();
         static int usbHandle = -1, lptHandle = -1;
+        static string lptNode = "";
 
         public static int USBPortCount { get { return usbNodes.Count; } }
 
@@ -134,14 +135,15 @@ namespace libUsbContorl
         public static bool LinkLPT(string lptName)
         {
             CloseLptPort();
-            lptHandle = Open(LptNode(lptName));
+            lptNode = LptNode(lptName);
+            lptHandle = Open(lptNode);
             return lptHandle >= 0;
         }
 
         public static void SendData2LPT(string lptName, byte[] data)
         {
-            if (lptHandle >= 0)
-            {
+            if (lptHandle >= 0 && LptNode(lptName) == lptNode)
+            {   // the linked port writes through its handle; another port is opened for this write
                 Write(lptHandle, data, data.Length);
                 return;
             }

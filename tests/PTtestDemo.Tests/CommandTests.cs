@@ -144,13 +144,19 @@ namespace PTtestDemo.Tests
                 Ui.WaitForTimer();
                 Ui.Click("btnsenddata");
                 Thread.Sleep(1000);
+                Ui.Do(() => Assert.Equal("12 ", Ui.Get<TextBox>("txtbox_RecData").Text));
+
+                // no answer: the wait for it ends after 3 s, and the program goes on
+                Ui.Text("txtSend", "1B 40");
+                Ui.Click("btnsenddata");
+                Thread.Sleep(3500);
                 Ui.Do(() =>
                 {
                     Assert.Equal("12 ", Ui.Get<TextBox>("txtbox_RecData").Text);
                     Ui.Get<CheckBox>("Checkbox_OpenRecData").Checked = false;
                     Ui.Get<CheckBox>("checkBoxHex").Checked = false;
                 });
-                Assert.Equal(Bytes(0x10, 0x04, 0x01), printer.Received());
+                Assert.Equal(Bytes(0x10, 0x04, 0x01, 0x1B, 0x40), printer.Received());
             }
         }
     }

@@ -1,5 +1,7 @@
 using System.Diagnostics;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -33,18 +35,32 @@ namespace PTtestDemo.Tests
                 Assert.Equal("LAN short", Encoding.ASCII.GetString(printer.Received()));
             }
 
+            // a printer that takes no more connections: the connection times out, and the status says so
+            TcpListener full = new TcpListener(IPAddress.Loopback, 9100);
+            full.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+            full.Start(0);
+            using (new TcpClient("127.0.0.1", 9100))
+                Send("LAN full");
+            full.Stop();
+            Ui.Do(() => Assert.StartsWith("当前状态: 端口异常", Ui.Get<Label>("label_mainstatus").Text));
+
             Ui.Check("radioButton_USB");
             Send("USB data");
-            Ui.Check("radioButton_PAR");
+            Ui.Do(() =>
+            {
+                Ui.Get<RadioButton>("radioButton_PAR").Checked = true;
+                Ui.Get<ComboBox>("comboBox_Parallel").SelectedItem = "LPT2";
+            });
             Send("LPT data");
             Ui.Do(() =>
             {
+                Ui.Get<ComboBox>("comboBox_Parallel").SelectedIndex = 0;
                 Ui.Get<RadioButton>("radioButton_DRV").Checked = true;
                 Ui.Get<ComboBox>("comboBox_DriverList").SelectedIndex = 0;
             });
             Send("DRV data");
             Assert.StartsWith("USB data", File.ReadAllText(Path.Combine(Ui.UsbDir, "lp0")));
-            Assert.StartsWith("LPT data", File.ReadAllText(Path.Combine(Ui.LptDir, "lp0")));
+            Assert.StartsWith("LPT data", File.ReadAllText(Path.Combine(Ui.LptDir, "lp1")));
             Assert.EndsWith("DRV data", File.ReadAllText(Path.Combine(Ui.SpoolDir, "Test Printer.prn")));
         }
 

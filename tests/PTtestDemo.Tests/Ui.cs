@@ -32,8 +32,8 @@ namespace PTtestDemo.Tests
             return AppDomain.CurrentDomain.BaseDirectory;
         }
 
-        // This machine's printers for the program: USB and LPT device files, a driver printer, COM1 and
-        // LPT1 in the registry; the settings as at a first start, the search at this machine.
+        // This machine's printers for the program: USB and LPT device files, a driver printer, COM1,
+        // LPT1 and LPT2 in the registry; the settings as at a first start, the search at this machine.
         static bool Prepare()
         {
             Environment.SetEnvironmentVariable("LIBUSBCONTORL_USB_DIR", UsbDir);
@@ -42,6 +42,8 @@ namespace PTtestDemo.Tests
             File.WriteAllText(Path.Combine(SpoolDir, "printers"), "Test Printer\n");
             Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\SerialComm").SetValue(@"\Device\Serial0", "COM1");
             Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports").SetValue(@"\Device\Parallel0", @"\DosDevices\LPT1");
+            Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports").SetValue(@"\Device\Parallel1", @"\DosDevices\LPT2");
+            File.WriteAllBytes(Path.Combine(LptDir, "lp1"), new byte[0]);
             Settings.Reset();
             Settings["SearchAddress"] = "127.0.0.1";
             return true;

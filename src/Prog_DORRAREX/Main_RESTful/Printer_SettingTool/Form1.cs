@@ -447,6 +447,7 @@ namespace PTtestDemo
             IPEndPoint ipEp = new IPEndPoint(IPAddress.Parse(ip), port);
             m_socket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             timeoutObject = new ManualResetEvent(false);
+            isConn = false;
             m_socket.BeginConnect(ipEp, new AsyncCallback(CallbackMethod), m_socket);
 
             if (timeoutObject.WaitOne(timeout, false) || Is_ContinueTest)
@@ -794,7 +795,7 @@ namespace PTtestDemo
         {
             try
             {
-                NewUsb.SendData2LPT("LPT1", str);
+                NewUsb.SendData2LPT(comboBox_Parallel.Text, str);
                 
             }
             catch
@@ -858,7 +859,7 @@ namespace PTtestDemo
         /// 将byte[] 转成IntPtr
         /// </summary>
         /// <param name="bytes">要转换的byte[]</param>
-        /// <returns>转换后的IntPtr</returns>
+        /// <returns>转换后的IntPtr, 用完由调用者 Marshal.FreeHGlobal 释放</returns>
         private static IntPtr BytesToIntptr(byte[] bytes)
         {
             int size = bytes.Length;
@@ -868,9 +869,10 @@ namespace PTtestDemo
                 Marshal.Copy(bytes, 0, buffer, size);
                 return buffer;
             }
-            finally
+            catch
             {
                 Marshal.FreeHGlobal(buffer);
+                throw;
             }
         }        
 
@@ -881,8 +883,10 @@ namespace PTtestDemo
 
         private void SendDataToDRV(byte[] data)
         {
+            GCHandle pinned = GCHandle.Alloc(data, GCHandleType.Pinned);  //固定数组, 指针在发送期间有效
             IntPtr dataobj = ArrToPtr(data);
             LanreFen.SendToDriver.SendBytesToPrinter(comboBox_DriverList.Text, dataobj, data.Length);
+            pinned.Free();
         }
 
         private void SendData2USB(byte[] str)
