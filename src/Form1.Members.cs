@@ -88,7 +88,7 @@ namespace PTtestDemo
         Socket m_socket;
         SocketClientManager _scm;
         ManualResetEvent timeoutObject;
-        Thread thdContinueTest, threadGettingUDPREC;
+        Thread thdContinueTest, threadGettingUDPREC, thdExittime;
         Task readtask;
 
         bool Connected, Is_searching, b_udpconnectstatus;

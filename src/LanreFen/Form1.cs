@@ -380,8 +380,8 @@ namespace PTtestDemo
             string str_len = Convert.ToString(len);
             byte[] len_buff = Encoding.GetEncoding("GB18030").GetBytes(str_len);
 
-            Int64 qr_width = Convert.ToInt32(txtboxQRCodeWidth.Text); //二维码宽度取值最大为16
-            if (qr_width > 16)
+            Int64 qr_width; //二维码宽度取值最大为16
+            if (!Int64.TryParse(txtboxQRCodeWidth.Text, out qr_width) || qr_width < 0 || qr_width > 16)
             {
                 MessageBox.Show("Less than 16！", "Prompt message", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -969,9 +969,10 @@ namespace PTtestDemo
                 label_txtsendnumber.Text = "字符个数：" + Convert.ToString(txtSend.TextLength);
             else if(g_is_eng)
                 label_txtsendnumber.Text = "CHA number：" + Convert.ToString(txtSend.TextLength);
-            if (txtboxcountend.Text != "")
+            int countend;
+            if (int.TryParse(txtboxcountend.Text, out countend))
             {
-                if (Convert.ToInt32(label_countNUM.Text) == Convert.ToInt32(txtboxcountend.Text))
+                if (Convert.ToInt32(label_countNUM.Text) == countend)
                 {
                     if (g_is_chn)
                         btntocount.Text = "开始计数(&B)";

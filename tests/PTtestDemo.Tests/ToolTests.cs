@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading;
@@ -46,19 +47,28 @@ namespace PTtestDemo.Tests
                     Ui.Get<TextBox>("txtSend").Text = "T";
                     Ui.Get<TextBox>("txtTime").Text = "100";
                     Ui.Get<TextBox>("txtboxcountbegin").Text = "1";
-                    Ui.Get<TextBox>("txtboxcountend").Text = "3";
+                    Ui.Get<TextBox>("txtboxcountend").Text = "3x";
                 });
                 Ui.WaitForTimer();
+                Ui.Text("txtboxcountend", "3");
                 Ui.Click("btntocount");
                 Assert.Equal("TTT", Encoding.ASCII.GetString(printer.Received()));
                 Ui.Do(() => Assert.Equal("3", Ui.Get<Label>("label_countNUM").Text));
                 Ui.Click("btnendtocount");
                 Ui.Do(() => Assert.Equal("0", Ui.Get<Label>("label_countNUM").Text));
+
+                // stopped while it runs, it prints no more tickets
+                Ui.Text("txtboxcountend", "30");
+                Ui.Click("btntocount");
+                Thread.Sleep(500);
+                Ui.Click("btnendtocount");
+                Assert.InRange(printer.Received().Length - 3, 1, 10);
+                Ui.Do(() => Assert.Equal("0", Ui.Get<Label>("label_countNUM").Text));
             }
         }
 
         [Fact]
-        public void HexFilesBecomeBinFilesAndCrcIsOfTheWholeFile()
+        public void HexFilesBecomeBinFilesCrcIsOfTheWholeFileAndTheFontLibraryFollowsItsLength()
         {
             string hex = Path.Combine(Path.GetTempPath(), "pttest.hex");
             File.WriteAllLines(hex, new[] { ":020000000102FB", ":02000400030473", ":00000001FF" });
@@ -69,6 +79,28 @@ namespace PTtestDemo.Tests
             Assert.Equal("CBF43926", CRC32.GetFileCRC32(hex));
             File.WriteAllText(hex, "33");
             Assert.Equal("A6216D9", CRC32.GetFileCRC32(hex));
+
+            // a font library of 421 (1A5h) bytes: its length goes in 4 bytes, low byte first
+            string font = Path.Combine(Path.GetTempPath(), "pttest-font.bin");
+            byte[] library = new byte[421];
+            new Random(1).NextBytes(library);
+            File.WriteAllBytes(font, library);
+            using (Printer printer = new Printer())
+            {
+                Ui.UseLan();
+                Ui.Text("textBox_CMD", "pro");
+                Ui.WaitForTimer();
+                Form dialog = Ui.Dialog("DialogForm", () => Ui.Reach("button_UpgradeFontLibrary").PerformClick());
+                Ui.Do(() =>
+                {
+                    dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = font;
+                    dialog.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
+                });
+                byte[] sent = printer.Received();
+                Ui.Text("textBox_CMD", "");
+                Assert.Equal(new byte[] { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0xA5, 0x01, 0x00, 0x00 }, sent.Take(12));
+                Assert.Equal(library, sent.Skip(12));
+            }
         }
 
         [Fact]

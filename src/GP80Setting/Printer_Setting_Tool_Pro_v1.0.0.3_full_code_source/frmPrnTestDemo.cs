@@ -402,6 +402,7 @@ namespace PTtestDemo
                     for (indcnt = 0; indcnt < tmpcount; indcnt++) arrcount[indcnt] = indcnt + 1;
                     foreach (long itm in arrcount)
                     {
+                        if (!Is_Count) break;   //停止计数
                         indcnt = 1 + itm;
                         ////20180706 计算记数值
                         string StrFill = Convert.ToString(indcnt - 2 + StartCountNum);
@@ -703,7 +704,7 @@ namespace PTtestDemo
 
         private void ShutdownLongConnect()//斷開連線
         {
-            if (!_scm._socket.Connected) return;
+            if (_scm == null || !_scm._socket.Connected) return;
             _scm._isConnected = false;
             _scm._socket.Shutdown(SocketShutdown.Both);
             _scm._socket.Close();

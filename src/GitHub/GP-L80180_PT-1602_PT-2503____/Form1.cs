@@ -322,15 +322,16 @@ namespace PTtestDemo
         }
         private void timer3_Tick(object sender, EventArgs e)
         {
-            Thread ExittimeThread = new Thread(new ThreadStart(this.ExittimeThread));
-            if (this.WaitForReply)
+            if (this.WaitForReply && thdExittime == null)
             {
-                ExittimeThread.IsBackground = true;
-                ExittimeThread.Start();
+                thdExittime = new Thread(new ThreadStart(this.ExittimeThread));
+                thdExittime.IsBackground = true;
+                thdExittime.Start();
             }
-            if (!this.WaitForReply)
+            if (!this.WaitForReply && thdExittime != null)
             {
-                ExittimeThread.Abort();
+                thdExittime.Abort();
+                thdExittime = null;
             }
 
         }
@@ -713,13 +714,13 @@ namespace PTtestDemo
             {
                 string file = fileDialog.FileName; //取出文件路经
                 byte[] readBuffer = ReadBinFile(file);
-                string ByteLength = readBuffer.Length.ToString("X2");
+                string ByteLength = readBuffer.Length.ToString(readBuffer.Length >= 0x1000000 ? "X8" : "X6");  //长度4字节, 小于0x1000000时高字节补0
                 byte[] LHByteLength = LowToHigh(ByteLength);
                 byte[] LowBuff = { 0x00};
                 //设置连接
                 if (this.Connect_Printer() == true)
                 {
-                    if (readBuffer.Length > 0x1000000)
+                    if (readBuffer.Length >= 0x1000000)
                         this.SendData_Printer(CB(DownFontCommand, LHByteLength));
                     else
                         this.SendData_Printer(CB(CB(DownFontCommand, LHByteLength), LowBuff));
