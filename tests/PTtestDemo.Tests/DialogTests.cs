@@ -11,7 +11,7 @@ namespace PTtestDemo.Tests
     public class DialogTests
     {
         [Fact]
-        public void TheTestingDialogSendsItsSelfTest()
+        public void TheTestingDialogSendsItsSelfTestAndTheSettingDialogClosesThePrinterAfterEachSetting()
         {
             using (Printer printer = new Printer())
             {
@@ -36,6 +36,23 @@ namespace PTtestDemo.Tests
                 Assert.Contains("已发送", status);
                 byte[] selftestCommand = { 0x1F, 0x1B, 0x1F, 0x93, 0x10, 0x11, 0x12, 0x15, 0x16, 0x17, 0x10, 0x00 };
                 Assert.EndsWith(BitConverter.ToString(selftestCommand), BitConverter.ToString(printer.Received()));
+
+                Ui.WaitForTimer();
+                Form setting = Ui.Dialog("Form4_SettingandTesting", () => Ui.Reach("button_settingentry").PerformClick());
+                Assert.NotSame(dialog, setting);
+                int open = printer.Open;
+                Ui.Do(() =>
+                {
+                    foreach (string name in new[] { "button_covertocut", "button_SetDIP" })
+                    {
+                        Button button = Ui.Find<Button>(setting, name);
+                        ((TabControl)button.Parent.Parent).SelectedTab = (TabPage)button.Parent;
+                        button.PerformClick();
+                    }
+                });
+                Assert.EndsWith("1F-1B-1F-A1-10-11-12-13-14-15-FF", BitConverter.ToString(printer.Received()));
+                Ui.Do(() => setting.Close());
+                Assert.Equal(open, printer.Open);
             }
         }
 

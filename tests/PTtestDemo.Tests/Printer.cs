@@ -15,6 +15,13 @@ namespace PTtestDemo.Tests
         readonly MemoryStream received = new MemoryStream();
         readonly Dictionary<string, byte[]> replies = new Dictionary<string, byte[]>();
         readonly List<Socket> clients = new List<Socket>();
+        int open;
+
+        // The connections the program has opened and not yet closed.
+        public int Open
+        {
+            get { return open; }
+        }
 
         public Printer()
         {
@@ -37,6 +44,7 @@ namespace PTtestDemo.Tests
                     Socket client = listener.AcceptSocket();
                     lock (clients)
                         clients.Add(client);
+                    Interlocked.Increment(ref open);
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
@@ -65,6 +73,7 @@ namespace PTtestDemo.Tests
             }
             catch (SocketException) { }
             catch (ObjectDisposedException) { }
+            Interlocked.Decrement(ref open);
         }
 
         // Waits until the received bytes have been quiet for a while, then gives them.

@@ -274,6 +274,7 @@ namespace LanreFen.Using_Forms
                 if (connect_udp())
                 {
                     int length = uc.Send(data, data.Length, TargetEndpoint);
+                    Form1.Delay(200);
                     disconnect_udp();
                 }
             }
@@ -920,6 +921,7 @@ namespace LanreFen.Using_Forms
                         SendData_Printer(cond);
                         break;
                 }
+                Close_Printer();
             }
         }
 
@@ -1460,6 +1462,7 @@ namespace LanreFen.Using_Forms
 
                 SendData_Printer(setDIP);
                 SendData_Printer(senddata);
+                Close_Printer();
             }
         }
 
