@@ -13,7 +13,9 @@ namespace PTtestDemo.Tests
         {
             using (new UdpPrinter())
             {
+                Ui.Check("radioButton_LAN");
                 Ui.Text("comboBox_ips_fm1", "192.168.123.100");
+                Ui.WaitForTimer();
                 Ui.Click("button_searchprinterip");
                 Ui.Do(() =>
                 {
