@@ -529,6 +529,12 @@ namespace PTtestDemo
 
         private void btntocount_Click(object sender, EventArgs e)
         {
+            int number;   //间隔和起止数, RunContinueTest 按 Int32 读取
+            if (!int.TryParse(txtTime.Text, out number) || !int.TryParse(txtboxcountbegin.Text, out number) || !int.TryParse(txtboxcountend.Text, out number))
+            {
+                MessageBox.Show("invalid input.", "error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+                return;
+            }
             if (Connect_Printer())
             {
                 btntocount.Text = "正在计数";
