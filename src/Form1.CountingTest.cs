@@ -46,8 +46,8 @@ namespace PTtestDemo
 
         private void button50_Click(object sender, EventArgs e)//常规设置、灯亮功能设置
         {
-            byte[] start_auto = { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0x00, 0x00, 0X40, 0x00 };
-            byte[] start_unauto = { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0x00, 0x00, 0X80, 0x00 };
+            byte[] DownFontCommand_4M = { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0x00, 0x00, 0X40, 0x00 };
+            byte[] DownFontCommand_8M = { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0x00, 0x00, 0X80, 0x00 };
             byte[] U232_profile = { 0x1f, 0x1b, 0x1f, 0x16, 0x19, 0x16, 0x18, 0x15, 0x17, 0x14, 0x01};
             byte[] U485_profile = { 0x1f, 0x1b, 0x1f, 0x16, 0x19, 0x16, 0x18, 0x15, 0x17, 0x14, 0x02 };
             byte[] LPT_profile = { 0x1f, 0x1b, 0x1f, 0x16, 0x19, 0x16, 0x18, 0x15, 0x17, 0x14, 0x03 };
@@ -58,11 +58,11 @@ namespace PTtestDemo
             byte[] SetMode_55 = { 0x1f, 0x1b, 0x1f, 0x09, 0x09, 0x06, 0x06, 0x55 };
             byte[] SetSerial = { 0x1f, 0x1b, 0x1f, 0xb0, 0x04, 0x06, 0x08, 0x08, 0x06, 0x04, 0x56 };
             byte[] ClearSerial = { 0x1f, 0x1b, 0x1f, 0xb0, 0x04, 0x06, 0x08, 0x08, 0x06, 0x04, 0x65 };
-            byte[] druTestDatakroean = Resources.kroean_2016_09_12;
-            byte[] druTestDataW25Q32 = Resources.W25Q32_ZK_GJ_HJF;
-            byte[] druTestDataW25Q32Jp = Resources.W25Q32_ZK_Japen;
-            byte[] druTestDataW25Q64 = Resources.W25Q64_ZK_8M;
-            byte[] druTestDataW25Q32TALTEVEL = Resources.W25Q32_TALTEVEL_2019_11_04FAB;
+            byte[] FontLibKorean = Resources.kroean_2016_09_12;
+            byte[] FontLibW25Q32 = Resources.W25Q32_ZK_GJ_HJF;
+            byte[] FontLibW25Q32Jp = Resources.W25Q32_ZK_Japen;
+            byte[] FontLibW25Q64 = Resources.W25Q64_ZK_8M;
+            byte[] FontLibW25Q32TALTEVEL = Resources.W25Q32_TALTEVEL_2019_11_04FAB;
             if (Connect_Printer())
             {
                 switch (comboBox_GernalSetting.SelectedIndex)
@@ -100,9 +100,9 @@ namespace PTtestDemo
                     case 10:
                         if (radioButton_COM.Checked == false)
                         {
-                            SendData_Printer(start_auto);
+                            SendData_Printer(DownFontCommand_4M);
                             Delay(1500);
-                            SendData_Printer(druTestDataW25Q32);
+                            SendData_Printer(FontLibW25Q32);
                         }
                         else
                         {
@@ -112,9 +112,9 @@ namespace PTtestDemo
                     case 11:
                         if (radioButton_COM.Checked == false)
                         {
-                            SendData_Printer(start_auto);
+                            SendData_Printer(DownFontCommand_4M);
                             Delay(1500);
-                            SendData_Printer(druTestDatakroean);
+                            SendData_Printer(FontLibKorean);
                         }
                         else
                         {
@@ -124,9 +124,9 @@ namespace PTtestDemo
                     case 12:
                         if (radioButton_COM.Checked == false)
                         {
-                            SendData_Printer(start_auto);
+                            SendData_Printer(DownFontCommand_4M);
                             Delay(1500);
-                            SendData_Printer(druTestDataW25Q32Jp);
+                            SendData_Printer(FontLibW25Q32Jp);
                         }
                         else
                         {
@@ -136,9 +136,9 @@ namespace PTtestDemo
                     case 13:
                         if (radioButton_COM.Checked == false)
                         {
-                            SendData_Printer(start_unauto);
+                            SendData_Printer(DownFontCommand_8M);
                             Delay(1500);
-                            SendData_Printer(druTestDataW25Q64);
+                            SendData_Printer(FontLibW25Q64);
                         }
                         else
                         {
@@ -148,9 +148,9 @@ namespace PTtestDemo
                     case 14:
                         if (radioButton_COM.Checked == false)
                         {
-                            SendData_Printer(start_auto);
+                            SendData_Printer(DownFontCommand_4M);
                             Delay(1500);
-                            SendData_Printer(druTestDataW25Q32TALTEVEL);
+                            SendData_Printer(FontLibW25Q32TALTEVEL);
                         }
                         else
                         {
@@ -160,7 +160,7 @@ namespace PTtestDemo
                     case 15:
                         if (radioButton_COM.Checked == false)
                         {
-                            SendData_Printer(start_auto);
+                            SendData_Printer(DownFontCommand_4M);
                             Delay(1500);
                             SendData_Printer(Resources.W25Q32_TALTEVEL_2019_12_13FAB);
                         }
@@ -350,7 +350,7 @@ namespace PTtestDemo
             Is_ContinueTest = false;
         }
 
-        public byte[] CB(byte[] buff, byte[] data)
+        public byte[] CombineBytes(byte[] buff, byte[] data)
         {
             int iLen1 = buff.Length;
             int iLen2 = data.Length;
@@ -384,15 +384,15 @@ namespace PTtestDemo
             //-----------------------------------------------------         
             byte[] SendData_Str = Encoding.GetEncoding(iEncoding).GetBytes(txtSend.Text);
             byte[] dtm_DrvTestPage = Resources.DriverTestPage; //驱动测试页
-            byte[] dtm_DrvTestPage_SOT = Resources.onekeytestdata;
+            byte[] dtm_OneKeyTestPage = Resources.onekeytestdata;
             int printedCount = 0;
-            byte[] NonCountnum = { 0x1b, 0x61, 0x02 }; //special 20180614
+            byte[] AlignRight = { 0x1b, 0x61, 0x02 }; //special 20180614
             byte[] pntxt = { 0x1d, 0x21, 0x11, 0xd2, 0xd1, 0xb4, 0xf2, 0xd3, 0xa1 };
             byte[] numstr = { 0xd5, 0xc5 };
             byte[] NumConvert1 = Encoding.GetEncoding(iEncoding).GetBytes(txtboxcountbegin.Text);
             long tmpcount = EndCountNum - StartCountNum + 1;
             long indcnt = StartCountNum;
-            byte[] NCSN4scann = null;
+            byte[] CountHeader = null;
             string sfilename1 = label_filepath.Text.Replace("文件路径:", "");
             if (Connect_Printer() && CountingStaus)
             {
@@ -412,12 +412,12 @@ namespace PTtestDemo
                             if (checkBoxtimestamp.Checked)
                             {
                                 string dtime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                                byte[] timelf = CB(CB(CB(cls, NonCountnum), Encoding.GetEncoding(iEncoding).GetBytes(dtime)), lfwith1B40);
-                                NCSN4scann = CB(CB(CB(CB(CB(CB(CB(cls, pntxt), ConvertToNumber), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf), timelf);
+                                byte[] timelf = CombineBytes(CombineBytes(CombineBytes(cls, AlignRight), Encoding.GetEncoding(iEncoding).GetBytes(dtime)), lfwith1B40);
+                                CountHeader = CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(cls, pntxt), ConvertToNumber), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf), timelf);
                             }
                             if (onekeytestchkbox.Checked == true && DrvTestDatachkbox.Checked == false)
                             {
-                                if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, dtm_DrvTestPage_SOT)); else SendData_Printer(dtm_DrvTestPage_SOT);
+                                if (checkBoxtimestamp.Checked) SendData_Printer(CombineBytes(CountHeader, dtm_OneKeyTestPage)); else SendData_Printer(dtm_OneKeyTestPage);
                                 if (Is_Count)
                                 {
                                     printedCount = printedCount + 1;
@@ -426,7 +426,7 @@ namespace PTtestDemo
                             }
                             else if (onekeytestchkbox.Checked == true && DrvTestDatachkbox.Checked == true)
                             {
-                                if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, dtm_DrvTestPage)); else SendData_Printer(dtm_DrvTestPage);
+                                if (checkBoxtimestamp.Checked) SendData_Printer(CombineBytes(CountHeader, dtm_DrvTestPage)); else SendData_Printer(dtm_DrvTestPage);
                                 if (Is_Count)
                                 {
                                     printedCount = printedCount + 1;
@@ -442,7 +442,7 @@ namespace PTtestDemo
                                     if ((numhex % 2) == 0)
                                     {
                                         byte[] HexConvBytes = HexStringToByteArray(hexstr);
-                                        if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, HexConvBytes)); else SendData_Printer(HexConvBytes);
+                                        if (checkBoxtimestamp.Checked) SendData_Printer(CombineBytes(CountHeader, HexConvBytes)); else SendData_Printer(HexConvBytes);
                                     }
                                     else MessageBox.Show("Error Hex Data！", "Prompt message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
                                 }
@@ -450,7 +450,7 @@ namespace PTtestDemo
                                 {
                                     if (SelectBinFile)
                                     {
-                                        if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, ReadBinFile(sfilename1))); else SendData_Printer(ReadBinFile(sfilename1));
+                                        if (checkBoxtimestamp.Checked) SendData_Printer(CombineBytes(CountHeader, ReadBinFile(sfilename1))); else SendData_Printer(ReadBinFile(sfilename1));
                                     }
                                     else
                                     {
@@ -459,7 +459,7 @@ namespace PTtestDemo
                                         return;
                                     }
                                 }
-                                else if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, datastr)); else SendData_Printer(datastr);
+                                else if (checkBoxtimestamp.Checked) SendData_Printer(CombineBytes(CountHeader, datastr)); else SendData_Printer(datastr);
                                 if (Is_Count)
                                 {
                                     printedCount = printedCount + 1;
@@ -475,18 +475,18 @@ namespace PTtestDemo
                     if (checkBoxtimestamp.Checked)
                     {
                         string dtime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.DateTimeFormatInfo.InvariantInfo);
-                        byte[] timelf = CB(CB(CB(cls, NonCountnum), Encoding.GetEncoding(iEncoding).GetBytes(dtime)), lf);
-                        NCSN4scann = CB(CB(CB(CB(CB(CB(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf), timelf);
+                        byte[] timelf = CombineBytes(CombineBytes(CombineBytes(cls, AlignRight), Encoding.GetEncoding(iEncoding).GetBytes(dtime)), lf);
+                        CountHeader = CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf), timelf);
                     }
-                    NCSN4scann = CB(CB(CB(CB(CB(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf);
+                    CountHeader = CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf);
                     if (onekeytestchkbox.Checked == true && DrvTestDatachkbox.Checked == false)
                     {
-                        SendData_Printer(CB(NCSN4scann, dtm_DrvTestPage_SOT));
+                        SendData_Printer(CombineBytes(CountHeader, dtm_OneKeyTestPage));
                         label_countNUM.Text = "1";
                     }
                     else if (onekeytestchkbox.Checked == true && DrvTestDatachkbox.Checked == true)
                     {
-                        SendData_Printer(CB(NCSN4scann, dtm_DrvTestPage));
+                        SendData_Printer(CombineBytes(CountHeader, dtm_DrvTestPage));
                         label_countNUM.Text = "1";
                     }
                     else
@@ -504,9 +504,9 @@ namespace PTtestDemo
                         }
                         else if (checkBox_SendFile.Checked == true)
                         {
-                            if (checkBoxtimestamp.Checked) SendData_Printer(CB(NCSN4scann, ReadBinFile(sfilename1))); else SendData_Printer(ReadBinFile(sfilename1));
+                            if (checkBoxtimestamp.Checked) SendData_Printer(CombineBytes(CountHeader, ReadBinFile(sfilename1))); else SendData_Printer(ReadBinFile(sfilename1));
                         }
-                        else SendData_Printer(CB(NCSN4scann, datastr));
+                        else SendData_Printer(CombineBytes(CountHeader, datastr));
                         label_countNUM.Text = "1";
                     }
                 }
@@ -519,7 +519,7 @@ namespace PTtestDemo
             {
                 if (Is_RecData == true)
                 {
-                    readtask = ReadThread();
+                    readtask = ReadReplyAsync();
                 }
                 Delay(200);
                 Close_Printer();
@@ -581,7 +581,7 @@ namespace PTtestDemo
 
         }
 
-        public static byte FT(int hexvalue)//求模-轉ascii
+        public static byte IntToByte(int hexvalue)//求模-轉ascii
         {
             if (hexvalue < 0)//負數
             {
@@ -638,19 +638,19 @@ namespace PTtestDemo
             strRet = encode.GetString(by);
             return strRet;
         }
-        public bool IsChinese(string str_chinese)
+        public bool HasNonChinese(string str_chinese)
         {
-            bool blnIsChinese = false;
+            bool blnHasNonChinese = false;
             for (int i = 0; i < str_chinese.Length; i++)
             {
                 Regex regex = new Regex("[\u4e00-\u9fa5]");
                 if (!regex.IsMatch(str_chinese[i].ToString()))
                 {
-                    blnIsChinese = true;
+                    blnHasNonChinese = true;
                     break;
                 }
             }
-            return blnIsChinese;
+            return blnHasNonChinese;
         }
 
         /// <summary>
@@ -857,7 +857,7 @@ namespace PTtestDemo
             }
         }
         //20191211 
-        public void KS(object sender, DoWorkEventArgs e)
+        public void PrintKSCharset(object sender, DoWorkEventArgs e)
         {
             SendData_Printer(new byte[2] { 0x1B, 0x40 });
             SendData_Printer("KS韩文全字符测试\n\n");
@@ -902,7 +902,7 @@ namespace PTtestDemo
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Invoke(new MethodInvoker(() => { KS(backgroundWorker1, e); }));//KS 发送时会改动窗口控件，交给 Main UI 线程
+            this.Invoke(new MethodInvoker(() => { PrintKSCharset(backgroundWorker1, e); }));//PrintKSCharset 发送时会改动窗口控件，交给 Main UI 线程
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

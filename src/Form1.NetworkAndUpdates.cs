@@ -198,7 +198,7 @@ namespace PTtestDemo
             byte[] ipbyte = StringToByteArray(listBox_searchip_fm1.Text);
             if (Connect_Printer())
             {
-                SendData_Printer(CB(ipbyte, lf));
+                SendData_Printer(CombineBytes(ipbyte, lf));
                 Close_Printer();
             }
         }
@@ -263,8 +263,8 @@ namespace PTtestDemo
                     int index_start_count = str_index.Length + 1;
 
                     int index_start = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(str_index + ":");
-                    int index_false = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(";" + str_index_next);
-                    str_result = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().Substring(index_start + index_start_count, (index_false - index_start - index_start_count));
+                    int index_end = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().IndexOf(";" + str_index_next);
+                    str_result = listBox_searchprinterip_fm1.Items[listBox_searchip_fm1.SelectedIndex].ToString().Substring(index_start + index_start_count, (index_end - index_start - index_start_count));
                 }
                 catch
                 {
@@ -372,7 +372,7 @@ namespace PTtestDemo
 
 
 
-            byte[] data_sum = CB(CB(CB(data_f2, mac_b), head), edit_parameter);
+            byte[] data_sum = CombineBytes(CombineBytes(CombineBytes(data_f2, mac_b), head), edit_parameter);
 
 
             return data_sum;
@@ -595,7 +595,7 @@ namespace PTtestDemo
                     else
                     {
                         senddata_udp(data_en);
-                        senddata_udp(CB(data_dhcptimeout, data_edit));
+                        senddata_udp(CombineBytes(data_dhcptimeout, data_edit));
                     }
                     senddata_udp(data_reboot);
                     disconnect_udp();
@@ -950,8 +950,8 @@ namespace PTtestDemo
             long totalSize = webResponse.ContentLength;
 
 
-            int total = 1024;
-            progressBar_appdownload.Maximum = (int)(totalSize / total);
+            int blocksize = 1024;
+            progressBar_appdownload.Maximum = (int)(totalSize / blocksize);
             progressBar_appdownload.Step = 1;
 
 
@@ -959,7 +959,7 @@ namespace PTtestDemo
             string new_name = AppDomain.CurrentDomain.BaseDirectory + "Printer SettingTool" + VER + ".exe";
             Stream stream = new FileStream(new_name, FileMode.Create);
 
-            byte[] bArr = new byte[total];
+            byte[] bArr = new byte[blocksize];
             int size = responseStream.Read(bArr, 0, (int)bArr.Length);
             while (size > 0)
             {
@@ -988,14 +988,14 @@ namespace PTtestDemo
             Stream responseStream = webResponse.GetResponseStream();
             long totalSize = webResponse.ContentLength;
 
-            int total = 1024;
-            progressBar_appdownload.Maximum = (int)(totalSize / total);
+            int blocksize = 1024;
+            progressBar_appdownload.Maximum = (int)(totalSize / blocksize);
             progressBar_appdownload.Step = 1;
             string new_name = AppDomain.CurrentDomain.BaseDirectory + "Languages/" + filename;
 
             Stream stream = new FileStream(new_name, FileMode.Create);
 
-            byte[] bArr = new byte[total];
+            byte[] bArr = new byte[blocksize];
             int size = responseStream.Read(bArr, 0, (int)bArr.Length);
             while (size > 0)
             {

@@ -141,18 +141,18 @@ namespace PTtestDemo
 
         private void button35_Click(object sender, EventArgs e)
         {
-            byte[] StopPrinterHex1 = { 0X1F, 0X1B, 0X1F, 0X99, 0X01, 0X02, 0X03, 0X11, 0X12, 0X13, 0X55 }; //STOP
-            byte[] StopPrinterHex2 = { 0X1F, 0X1B, 0X1F, 0X99, 0X01, 0X02, 0X03, 0X11, 0X12, 0X13, 0X33 }; //RESUME 
+            byte[] oneconnection = { 0X1F, 0X1B, 0X1F, 0X99, 0X01, 0X02, 0X03, 0X11, 0X12, 0X13, 0X55 }; //1个连接
+            byte[] twoconnection = { 0X1F, 0X1B, 0X1F, 0X99, 0X01, 0X02, 0X03, 0X11, 0X12, 0X13, 0X33 }; //2个连接
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
                 switch (comboBox_Connection.SelectedIndex)
                 {
                     case 0:
-                        SendData_Printer(StopPrinterHex1);
+                        SendData_Printer(oneconnection);
                         break;
                     case 1:
-                        SendData_Printer(StopPrinterHex2);
+                        SendData_Printer(twoconnection);
                         break;
                 }
                 Close_Printer();
@@ -337,7 +337,7 @@ namespace PTtestDemo
             return res;
         }
 
-        public async Task ReadThread()
+        public async Task ReadReplyAsync()
         {
             await Task.Run(new Action(ReadData));
             WaitForReply = false;
@@ -424,7 +424,7 @@ namespace PTtestDemo
                     if (Is_RecData == true) //平时关闭
                     {
                         Delay(50);
-                        readtask = ReadThread();
+                        readtask = ReadReplyAsync();
                     }
                     Delay(200);
                     if (Is_RecData == false)

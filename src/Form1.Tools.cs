@@ -408,14 +408,14 @@ namespace PTtestDemo
         /// <param name="minValue">最小数</param> 
         /// <param name="maxValue">最大数</param> 
         /// <returns></returns> 
-        public byte getNum_new(byte[] arrNum, byte tmp, int minValue, int maxValue, Random ra)
+        public byte getNum(byte[] arrNum, byte tmp, int minValue, int maxValue, Random ra)
         {
             for (int i = 0; i <= arrNum.Length - 1; i++)
             {
                 if (arrNum[i] == tmp)
                 {
                     tmp = (byte)ra.Next(minValue, maxValue);
-                    getNum_new(arrNum, tmp, minValue, maxValue, ra);
+                    getNum(arrNum, tmp, minValue, maxValue, ra);
                 }
             }
             return tmp;
@@ -428,7 +428,7 @@ namespace PTtestDemo
         /// <param name="minValue">最小数</param> 
         /// <param name="maxValue">最大数</param> 
         /// <returns></returns> 
-        public byte[] getRandomNum1(int num, int minValue, int maxValue)
+        public byte[] getRandomBytes(int num, int minValue, int maxValue)
         {
             Random rd = new Random(unchecked((int)DateTime.Now.Ticks));
             byte[] arr = new byte[num];
@@ -436,20 +436,20 @@ namespace PTtestDemo
             for (int i = 0; i <= num - 1; i++)
             {
                 tmp = (byte)rd.Next(minValue, maxValue);//随便产生1个数 
-                arr[i] = getNum_new(arr, tmp, minValue, maxValue, rd);//产生不重复的随机数 
+                arr[i] = getNum(arr, tmp, minValue, maxValue, rd);//产生不重复的随机数 
             }
             return arr;
         }
         private void button_speedtest_Click(object sender, EventArgs e)
         {
             byte[] readdata = null;
-            int barcodelength = Convert.ToInt32(this.textBox_BMLength.Text);
+            int linecount = Convert.ToInt32(this.textBox_BMLength.Text);
             if (Connect_Printer() == true)
             {
                 long start_time = System.DateTime.Now.Ticks;//开始: 100纳秒/ns为单位
-                for (int j = 0; j < barcodelength; j++)
+                for (int j = 0; j < linecount; j++)
                 {
-                    this.SendData_Printer(this.getRandomNum1(48, 33, 126));
+                    this.SendData_Printer(this.getRandomBytes(48, 33, 126));
                     this.SendData_Printer("\n");
                 }
                 this.SendData_Printer(new byte[] { 0x1D, 0x72, 0x01 });
@@ -459,7 +459,7 @@ namespace PTtestDemo
                 {
                     NewUsb.ReadDataFmUSB(ref readdata);
                     long finish_time = System.DateTime.Now.Ticks;
-                    double print_speed = Math.Floor((double)barcodelength * 3.75) / (finish_time - start_time);
+                    double print_speed = Math.Floor((double)linecount * 3.75) / (finish_time - start_time);
                     this.button_speedtest.Text = "测速:" + (print_speed * 10000000.0).ToString("f3") + " mm/s";
                 }
                 this.Close_Printer();
@@ -468,13 +468,13 @@ namespace PTtestDemo
         }
         private byte[] ReadBinFile(string szFileName)
         {
-            FileStream FileStream = new FileStream(szFileName, FileMode.Open);
-            BinaryReader BinaryReader = new System.IO.BinaryReader(FileStream);
-            byte[] buffer = new byte[FileStream.Length];
-            int szFileLength = Convert.ToInt32(FileStream.Length);
+            FileStream fs = new FileStream(szFileName, FileMode.Open);
+            BinaryReader br = new System.IO.BinaryReader(fs);
+            byte[] buffer = new byte[fs.Length];
+            int szFileLength = Convert.ToInt32(fs.Length);
 
-            buffer = BinaryReader.ReadBytes(szFileLength);
-            FileStream.Close();
+            buffer = br.ReadBytes(szFileLength);
+            fs.Close();
             return buffer;
         }
         private void txtsend_DragEnter(object sender, DragEventArgs e)
@@ -571,9 +571,9 @@ namespace PTtestDemo
                 label_CRCBinPath.Text = fileDialog.FileName;
                 string file = label_CRCBinPath.Text;//取出文件路经
                 //打开文件
-                FileStream FileStream = new FileStream(file, FileMode.Open);//定义文件 
-                label_DataLength.Text = "Data Length:" + FileStream.Length;
-                FileStream.Dispose();
+                FileStream fs = new FileStream(file, FileMode.Open);//定义文件 
+                label_DataLength.Text = "Data Length:" + fs.Length;
+                fs.Dispose();
 
                 string CRCValue = CRC32.GetFileCRC32(file) ;
                 if (CRCValue.Length < 8)
@@ -596,34 +596,34 @@ namespace PTtestDemo
             if (CreatedCRCFile == false)
             {
                 byte[] CustomCmd = new byte[] { 0x1F, 0x75, 0x70, 0x67, 0x72, 0x61, 0x64, 0x65, 0x5F, 0x66, 0x69, 0x72, 0x6D, 0x77, 0x61, 0x72, 0x65 , 0x20};
-                FileStream FileStream = new FileStream(file, FileMode.Open);
-                BinaryReader BinaryReader = new BinaryReader(FileStream);
-                int szFileLength = Convert.ToInt32(FileStream.Length);
+                FileStream fs = new FileStream(file, FileMode.Open);
+                BinaryReader br = new BinaryReader(fs);
+                int szFileLength = Convert.ToInt32(fs.Length);
                 byte[] readBuffer = new byte[szFileLength];
-                readBuffer = BinaryReader.ReadBytes(szFileLength);
-                FileStream.Dispose();
+                readBuffer = br.ReadBytes(szFileLength);
+                fs.Dispose();
 
                 byte[] DataLength = System.Text.Encoding.GetEncoding(54936).GetBytes(label_DataLength.Text.Replace("Data Length:","") + ",");//取出字符串数值，代填Data Length: 字符串为空白
                 string HexStr = this.label_CRC32Value.Text.Replace("CRC Value:", "");
                 int HexStrLength = Convert.ToInt32(HexStr.Length);
                 if (HexStrLength % 2 == 0)
                 {
-                    byte[] HexFile = HexStringToByteArray(HexStr);
-                    byte[] all = new byte[szFileLength + CustomCmd.Length + DataLength.Length + HexFile.Length + 1];
-                    byte[] FileName = new byte[] { 0x2C};
+                    byte[] CRCBytes = HexStringToByteArray(HexStr);
+                    byte[] all = new byte[szFileLength + CustomCmd.Length + DataLength.Length + CRCBytes.Length + 1];
+                    byte[] Comma = new byte[] { 0x2C};
 
                     CustomCmd.CopyTo(all, 0);
                     DataLength.CopyTo(all, CustomCmd.Length);
                     readBuffer.CopyTo(all, CustomCmd.Length + DataLength.Length);
-                    FileName.CopyTo(all, CustomCmd.Length + DataLength.Length + readBuffer.Length);
-                    HexFile.CopyTo(all, CustomCmd.Length + DataLength.Length + readBuffer.Length + 1);
+                    Comma.CopyTo(all, CustomCmd.Length + DataLength.Length + readBuffer.Length);
+                    CRCBytes.CopyTo(all, CustomCmd.Length + DataLength.Length + readBuffer.Length + 1);
 
                     string Newfile = file.Replace(".bin", "_OK.bin");
                     FileStream Newfs = new FileStream(Newfile, FileMode.Create);//创建目标文件 
-                    BinaryWriter BinaryWriter = new BinaryWriter(Newfs);
-                    BinaryWriter.Write(all, 0, all.Length);
-                    BinaryWriter.Flush();
-                    BinaryWriter.Close();
+                    BinaryWriter bw = new BinaryWriter(Newfs);
+                    bw.Write(all, 0, all.Length);
+                    bw.Flush();
+                    bw.Close();
                     Newfs.Close();
                     Newfs.Dispose();
 
@@ -665,7 +665,7 @@ namespace PTtestDemo
         /// </summary>
         /// <param name="original"></param>
         /// <returns></returns>
-        private static string Reverse1(string original)
+        private static string ReverseString(string original)
         {
 
             char[] chars = original.ToCharArray();
@@ -716,14 +716,14 @@ namespace PTtestDemo
                 byte[] readBuffer = ReadBinFile(file);
                 string ByteLength = readBuffer.Length.ToString(readBuffer.Length >= 0x1000000 ? "X8" : "X6");  //长度4字节, 小于0x1000000时高字节补0
                 byte[] LHByteLength = LowToHigh(ByteLength);
-                byte[] LowBuff = { 0x00};
+                byte[] HighBuff = { 0x00};
                 //设置连接
                 if (this.Connect_Printer() == true)
                 {
                     if (readBuffer.Length >= 0x1000000)
-                        this.SendData_Printer(CB(DownFontCommand, LHByteLength));
+                        this.SendData_Printer(CombineBytes(DownFontCommand, LHByteLength));
                     else
-                        this.SendData_Printer(CB(CB(DownFontCommand, LHByteLength), LowBuff));
+                        this.SendData_Printer(CombineBytes(CombineBytes(DownFontCommand, LHByteLength), HighBuff));
                         Delay(500);
                         this.SendData_Printer(readBuffer);
                         this.Close_Printer();
@@ -774,10 +774,10 @@ namespace PTtestDemo
 
                 throw;
             }
-            StreamReader Stream = new StreamReader(fs, Encoding.GetEncoding("GB2312"));
+            StreamReader reader = new StreamReader(fs, Encoding.GetEncoding("GB2312"));
             List<string> list = new List<string>();
             string strLine;
-            while ((strLine = Stream.ReadLine()) != null)
+            while ((strLine = reader.ReadLine()) != null)
             {
                 list.Add(strLine);
             }
@@ -1011,7 +1011,7 @@ namespace PTtestDemo
         IPEndPoint ipep = null;	//指定端口
         UdpClient uc = null;
 
-        public delegate void OneStringParameterDelegate(string message, ListBox lstBxMessages);
+        public delegate void DisplayMessageDelegate(string message, ListBox lstBxMessages);
 
         #region 查找打印机的网口设备
 
@@ -1028,7 +1028,7 @@ namespace PTtestDemo
 
         private void GetMessageFromUdpClient()
         {
-            OneStringParameterDelegate del = new OneStringParameterDelegate(DisplayMessage);
+            DisplayMessageDelegate del = new DisplayMessageDelegate(DisplayMessage);
             while (true)
             {
                 if (Connected == true)
@@ -1037,12 +1037,12 @@ namespace PTtestDemo
                     {
                         try
                         {
-                            string rcvMessageA = System.Text.Encoding.UTF8.GetString(uc.Receive(ref ipep));
+                            string rcvMessage = System.Text.Encoding.UTF8.GetString(uc.Receive(ref ipep));
                             //测试返回：IP:192.168.100.77;MAC:FF FF FF FF FF FF;SUBNETWORK:255.255.255.0 GATEWAY: 192.168.100.1 IP_ACQUIRE_MODE:AUTO
-                            int start = rcvMessageA.IndexOf("IP:");
-                            int end = rcvMessageA.IndexOf(";SUBNETWORK");
-                            DoSomething(del, rcvMessageA, listBox_searchprinterip_fm1);//原信息
-                            DoSomething(del, rcvMessageA.Substring(start, end - start), listBox_searchip_fm1);//过滤后
+                            int start = rcvMessage.IndexOf("IP:");
+                            int end = rcvMessage.IndexOf(";SUBNETWORK");
+                            InvokeDisplayMessage(del, rcvMessage, listBox_searchprinterip_fm1);//原信息
+                            InvokeDisplayMessage(del, rcvMessage.Substring(start, end - start), listBox_searchip_fm1);//过滤后
                         }
                         catch
                         {
@@ -1053,9 +1053,9 @@ namespace PTtestDemo
             }
         }
 
-        private void DoSomething(OneStringParameterDelegate delegateMthd, string rcvMessage, ListBox listbox_databuff2)
+        private void InvokeDisplayMessage(DisplayMessageDelegate delegateMthd, string rcvMessage, ListBox lstBxMessages)
         {
-            this.Invoke(delegateMthd, new Object[] { rcvMessage, listbox_databuff2 });
+            this.Invoke(delegateMthd, new Object[] { rcvMessage, lstBxMessages });
         }
         private void disconnect_udp()
         {

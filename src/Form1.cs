@@ -98,34 +98,34 @@ namespace PTtestDemo
 
         private void button10_Click(object sender, EventArgs e)
         {
-            byte[] SetFR = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x55, 0x0A };
-            byte[] SetIT = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x33, 0x0A };
-            byte[] SetDE = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x66, 0x0A };
-            byte[] SetSP = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x44, 0x0A };
-            byte[] SetTR = new byte[] { 0x1F, 0x1B, 0x1F, 0x9E, 0x11, 0x12, 0x13, 0x01, 0x02, 0x03, 0x55 };
-            byte[] SetND = new byte[] { 0x1F, 0x1B, 0x1F, 0x9E, 0x11, 0x12, 0x13, 0x01, 0x02, 0x03, 0x33 };
+            byte[] SetGB18030 = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x55, 0x0A };
+            byte[] SetBig5 = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x33, 0x0A };
+            byte[] SetKorean = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x66, 0x0A };
+            byte[] SetJapanese = new byte[] { 0x1F, 0x1B, 0x1F, 0xEE, 0x11, 0x12, 0x13, 0x44, 0x0A };
+            byte[] SetSJIS = new byte[] { 0x1F, 0x1B, 0x1F, 0x9E, 0x11, 0x12, 0x13, 0x01, 0x02, 0x03, 0x55 };
+            byte[] SetJIS = new byte[] { 0x1F, 0x1B, 0x1F, 0x9E, 0x11, 0x12, 0x13, 0x01, 0x02, 0x03, 0x33 };
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
                 switch (comboBox_SetLanguage.SelectedIndex)
                 {
                     case 0:
-                        SendData_Printer(SetFR);
+                        SendData_Printer(SetGB18030);
                         break;
                     case 1:
-                        SendData_Printer(SetIT);
+                        SendData_Printer(SetBig5);
                         break;
                     case 2:
-                        SendData_Printer(SetDE);
+                        SendData_Printer(SetKorean);
                         break;
                     case 3:
-                        SendData_Printer(SetSP);
+                        SendData_Printer(SetJapanese);
                         break;
                     case 4:
-                        SendData_Printer(SetTR);
+                        SendData_Printer(SetSJIS);
                         break;
                     case 5:
-                        SendData_Printer(SetND);
+                        SendData_Printer(SetJIS);
                         break;
                 }
 
@@ -401,21 +401,21 @@ namespace PTtestDemo
         }
         private void button20_Click(object sender, EventArgs e)
         {
-            byte[] length_value = new byte[7] { 0x1F, 0x1B, 0x1F, 0x82, 0x04, 0x05, 0x06 };
-            byte[] length_value_tmp = new byte[2];
+            byte[] width_value = new byte[7] { 0x1F, 0x1B, 0x1F, 0x82, 0x04, 0x05, 0x06 };
+            byte[] width_value_tmp = new byte[2];
             if ((!validateNum(textBox3.Text)))
             {
                 MessageBox.Show("invalid input.", "error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 return;
             }
-            int length_value_int = ((int.Parse(textBox3.Text)) * 8);
-            ConvertIntToByteArray(Convert.ToInt16(length_value_int), ref length_value_tmp);
+            int width_value_int = ((int.Parse(textBox3.Text)) * 8);
+            ConvertIntToByteArray(Convert.ToInt16(width_value_int), ref width_value_tmp);
 
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
-                SendData_Printer(length_value);
-                SendData_Printer(length_value_tmp);
+                SendData_Printer(width_value);
+                SendData_Printer(width_value_tmp);
                 Close_Printer();
             }
         }
@@ -743,9 +743,9 @@ namespace PTtestDemo
         private void button32_Click(object sender, EventArgs e)
         {
 
-            byte[] toi_encode = new byte[11] { 0x1F, 0x1B, 0x1F, 0xC0, 0x15, 0x14, 0x13, 0x12, 0x11, 0x10, 0x77 };
+            byte[] softdip = new byte[11] { 0x1F, 0x1B, 0x1F, 0xC0, 0x15, 0x14, 0x13, 0x12, 0x11, 0x10, 0x77 };
             SendData_Printer(cls);
-            SendData_Printer(toi_encode);
+            SendData_Printer(softdip);
 
 
         }

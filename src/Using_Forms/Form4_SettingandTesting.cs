@@ -167,11 +167,11 @@ namespace LanreFen.Using_Forms
         private bool b_udpconnectstatus = false;
 
         /// <summary>
-        /// 单参数委托
+        /// 显示消息的委托
         /// </summary>
         /// <param name="message">要显示的消息内容</param>
         /// <param name="lstBxMessages">要显示的控件ListBox</param>
-        private delegate void OneStringParameterDelegate(string message, ListBox listbox_databuff2);
+        private delegate void DisplayMessageDelegate(string message, ListBox lstBxMessages);
         /// <summary> 
         /// 在ListBox上添加显示消息 
         /// </summary> 
@@ -186,7 +186,7 @@ namespace LanreFen.Using_Forms
         /// </summary> 
         private void GetMessageFromUdpClient()
         {
-            OneStringParameterDelegate stringParameterDelegate = new OneStringParameterDelegate(DisplayMessage);
+            DisplayMessageDelegate displayMessageDelegate = new DisplayMessageDelegate(DisplayMessage);
 
             while (true)
             {
@@ -202,7 +202,7 @@ namespace LanreFen.Using_Forms
 
                             int subnetmask_index = rcvMessage.IndexOf(";SUBNETWORK");
 
-                            DoSomething(stringParameterDelegate, rcvMessage, listBox_fm4);
+                            InvokeDisplayMessage(displayMessageDelegate, rcvMessage, listBox_fm4);
                         }
                         catch
                         {
@@ -218,9 +218,9 @@ namespace LanreFen.Using_Forms
         /// 让调用控件所在线程来调用在消息框中显示信息的方法 
         /// </summary> 
         /// <param name="rcvMessage">需要在消息框中显示的消息</param> 
-        private void DoSomething(OneStringParameterDelegate delegateMthd, string rcvMessage, ListBox listbox_databuff2)
+        private void InvokeDisplayMessage(DisplayMessageDelegate delegateMthd, string rcvMessage, ListBox lstBxMessages)
         {
-            this.Invoke(delegateMthd, rcvMessage, listbox_databuff2);
+            this.Invoke(delegateMthd, rcvMessage, lstBxMessages);
         }
 
         private void disconnect_udp()
@@ -359,7 +359,7 @@ namespace LanreFen.Using_Forms
 
             if (Connect_Printer())
             {
-                SendData_Printer(fm1.CB(head, parameter_array));
+                SendData_Printer(fm1.CombineBytes(head, parameter_array));
                 Close_Printer();
             }
         }
@@ -602,7 +602,7 @@ namespace LanreFen.Using_Forms
 
             if (Connect_Printer())
             {
-                SendData_Printer(fm1.CB(md, cm));
+                SendData_Printer(fm1.CombineBytes(md, cm));
                 Close_Printer();
             }
         }
@@ -627,7 +627,7 @@ namespace LanreFen.Using_Forms
 
             byte[] para_arrary = Encoding.GetEncoding(54936).GetBytes(parameter);
 
-            byte[] returndata = fm1.CB(fm1.CB(fm1.CB(header, mac_arrary), header_ip), para_arrary);
+            byte[] returndata = fm1.CombineBytes(fm1.CombineBytes(fm1.CombineBytes(header, mac_arrary), header_ip), para_arrary);
 
             return returndata;
         }
@@ -1167,10 +1167,10 @@ namespace LanreFen.Using_Forms
         private void button_print_nvlogo_Click(object sender, EventArgs e)
         {
             byte[] nv_logo = { 0x1c, 0x70 };
-            byte[] para1 = { 0x00 };
-            byte[] para12 = { 0x01 };
-            byte[] para21 = { 0x02 };
-            byte[] para22 = { 0x03 };
+            byte[] normal = { 0x00 };
+            byte[] w = { 0x01 };
+            byte[] h = { 0x02 };
+            byte[] wh = { 0x03 };
             int Num;
             byte[] targetlogo = new byte[1];
 
@@ -1193,13 +1193,13 @@ namespace LanreFen.Using_Forms
                 SendData_Printer(nv_logo);
                 SendData_Printer(targetlogo);
                 if (radioButton_11.Checked)
-                    SendData_Printer(para1);
+                    SendData_Printer(normal);
                 if (radioButton_21.Checked)
-                    SendData_Printer(para12);
+                    SendData_Printer(w);
                 if (radioButton_12.Checked)
-                     SendData_Printer(para21);
+                     SendData_Printer(h);
                 if (radioButton_22.Checked)
-                     SendData_Printer(para22);
+                     SendData_Printer(wh);
                 Close_Printer();
 
             }
@@ -1222,8 +1222,8 @@ namespace LanreFen.Using_Forms
 
         private void button_enable_BM_Click(object sender, EventArgs e)
         {
-            byte[] enable = { 0x1F, 0x1B, 0x1F, 0x80, 0x04, 0x05, 0x06, 0x66 };
-            byte[] disable = { 0x1F, 0x1B, 0x1F, 0x80, 0x04, 0x05, 0x06, 0x44 };
+            byte[] disable = { 0x1F, 0x1B, 0x1F, 0x80, 0x04, 0x05, 0x06, 0x66 };
+            byte[] enable = { 0x1F, 0x1B, 0x1F, 0x80, 0x04, 0x05, 0x06, 0x44 };
 
             if (Connect_Printer())
             {
@@ -1232,10 +1232,10 @@ namespace LanreFen.Using_Forms
                 switch (comboBox_BlackMark_fm4.SelectedIndex)
                 {
                     case 0:
-                        SendData_Printer(enable);
+                        SendData_Printer(disable);
                         break;
                     case 1:
-                        SendData_Printer(disable);
+                        SendData_Printer(enable);
                         break;
                 }
 
