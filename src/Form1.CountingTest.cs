@@ -230,7 +230,7 @@ namespace PTtestDemo
 
             for (int i = 0; i < data_len; i++)
             {
-                pdata[i] += (byte)15;    //15为密钥，可任意指定
+                pdata[i] += 15;    //15为密钥，可任意指定
 
                 cnt = (byte)((pdata[i]) << 5);
                 pdata[i] = (byte)((pdata[i]) >> 3);
@@ -438,7 +438,7 @@ namespace PTtestDemo
                                 if (checkBoxHex.Checked == true && checkBox_SendFile.Checked == false)
                                 {
                                     string hexstr = txtSend.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                                    long numhex = Convert.ToInt32(hexstr.Length);
+                                    long numhex = hexstr.Length;
                                     if ((numhex % 2) == 0)
                                     {
                                         byte[] HexConvBytes = HexStringToByteArray(hexstr);
@@ -494,7 +494,7 @@ namespace PTtestDemo
                         if (checkBoxHex.Checked == true)
                         {
                             string hexstr = txtSend.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                            long numhex = Convert.ToInt32(hexstr.Length);
+                            long numhex = hexstr.Length;
                             if ((numhex % 2) == 0)
                             {
                                 byte[] HexConvBytes = HexStringToByteArray(hexstr);
@@ -565,8 +565,7 @@ namespace PTtestDemo
                 chararray[i] = Convert.ToChar(j); //将整数强制类型装换为char 
             }
 
-            string sss = new string(chararray);//将char[]类型的数组转化为string 
-            return sss;
+            return new string(chararray);//将char[]类型的数组转化为string 
 
         }
         public static byte[] HexStringToBinary(string hexstring)
@@ -585,13 +584,11 @@ namespace PTtestDemo
         {
             if (hexvalue < 0)//負數
             {
-                byte convalue = Convert.ToByte(hexvalue + 256);
-                return convalue;//返回轉換後的byte
+                return Convert.ToByte(hexvalue + 256);//返回轉換後的byte
             }
             else
             {
-                byte convalue = Convert.ToByte(hexvalue - 256 * (hexvalue / 256));
-                return convalue;//返回轉換後的byte
+                return Convert.ToByte(hexvalue - 256 * (hexvalue / 256));//返回轉換後的byte
             }
         }
         //20180703 预留升级脚本调用
@@ -633,10 +630,8 @@ namespace PTtestDemo
         }
         public string HexStrToStr(string[] str, Encoding encode)
         {
-            string strRet = "";
             Byte[] by = HexStringToBinary(string.Join(" ", str));
-            strRet = encode.GetString(by);
-            return strRet;
+            return encode.GetString(by);
         }
         public bool HasNonChinese(string str_chinese)
         {
@@ -859,7 +854,7 @@ namespace PTtestDemo
         //20191211 
         public void PrintKSCharset(object sender, DoWorkEventArgs e)
         {
-            SendData_Printer(new byte[2] { 0x1B, 0x40 });
+            SendData_Printer(cls);
             SendData_Printer("KS韩文全字符测试\n\n");
             SendData_Printer(new byte[8] { 0x1F, 0x1B, 0x1F, 0xEF, 0x11, 0x12, 0x13, 0x33 }); //不允许字重叠，标准字边距，字体设置为C36(X3 Y3) 0x22
             BackgroundWorker worker = sender as BackgroundWorker;
@@ -897,7 +892,7 @@ namespace PTtestDemo
             }
             SendData_Printer(new byte[8] { 0x1F, 0x1B, 0x1F, 0xEF, 0x11, 0x12, 0x13, 0x11 });
             SendData_Printer(new byte[4] { 0x1D, 0x56, 0x41, 0x32 });
-            SendData_Printer(new byte[2] { 0x1B, 0x40 });
+            SendData_Printer(cls);
         }
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)

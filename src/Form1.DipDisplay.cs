@@ -16,9 +16,7 @@ namespace PTtestDemo
     {
 		private void Display()
 		{
-            int index;
-            index = tabControl1.SelectedIndex;
-            switch (index)
+            switch (tabControl1.SelectedIndex)
             {
                 case 4:
                     if (receiveData.Length == 4)

@@ -79,7 +79,7 @@ namespace PTtestDemo
                 {
                     listBox_searchprinterip_fm1.Items.Clear();
 
-                    int x = uc.Send(data, data.Length, TargetEndpoint);
+                    uc.Send(data, data.Length, TargetEndpoint);
 
                     Delay(200);
 
@@ -372,17 +372,15 @@ namespace PTtestDemo
 
 
 
-            byte[] data_sum = CombineBytes(CombineBytes(CombineBytes(data_f2, mac_b), head), edit_parameter);
+            return CombineBytes(CombineBytes(CombineBytes(data_f2, mac_b), head), edit_parameter);
 
-
-            return data_sum;
 
         }
 
 
         public void senddata_udp(byte[] data)
         {
-            int x = uc.Send(data, data.Length, TargetEndpoint);
+            uc.Send(data, data.Length, TargetEndpoint);
         }
 
 
@@ -708,7 +706,7 @@ namespace PTtestDemo
 
         private void button_dip_en_Click(object sender, EventArgs e)
         {
-            byte[] data = { 0x1f, 0x1b, 0x1f, 0xc0, 0x15, 0x14, 0x13, 0x12, (byte)0x11, (byte)0x10, (byte)'w' };
+            byte[] data = { 0x1f, 0x1b, 0x1f, 0xc0, 0x15, 0x14, 0x13, 0x12, 0x11, 0x10, (byte)'w' };
 
             if (Connect_Printer())
             {
@@ -960,12 +958,12 @@ namespace PTtestDemo
             Stream stream = new FileStream(new_name, FileMode.Create);
 
             byte[] bArr = new byte[blocksize];
-            int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+            int size = responseStream.Read(bArr, 0, bArr.Length);
             while (size > 0)
             {
 
                 stream.Write(bArr, 0, size);
-                size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                size = responseStream.Read(bArr, 0, bArr.Length);
                 iSpeed++;
                 progressBar_appdownload.PerformStep();
 
@@ -996,12 +994,12 @@ namespace PTtestDemo
             Stream stream = new FileStream(new_name, FileMode.Create);
 
             byte[] bArr = new byte[blocksize];
-            int size = responseStream.Read(bArr, 0, (int)bArr.Length);
+            int size = responseStream.Read(bArr, 0, bArr.Length);
             while (size > 0)
             {
 
                 stream.Write(bArr, 0, size);
-                size = responseStream.Read(bArr, 0, (int)bArr.Length);
+                size = responseStream.Read(bArr, 0, bArr.Length);
                 iSpeed++;
                 progressBar_appdownload.PerformStep();
 
@@ -1208,7 +1206,7 @@ namespace PTtestDemo
             {
                 g_languagename = settings.LanguageName;
                 comboBox_ips_fm1.Text = settings.IPAddress;
-                comboBox_COM.Text = settings.ComPortName.ToString();
+                comboBox_COM.Text = settings.ComPortName;
                 comboBox_baudrate.Text = settings.BaudRate.ToString();
                 comboBox_DriverList.SelectedIndex = settings.DRVSelectedIndex;
                 PortSelect(settings.PortSelect);

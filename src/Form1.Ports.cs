@@ -317,8 +317,7 @@ namespace PTtestDemo
             if (character.Length == 1)
             {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
-                int intAsciiCode = (int)asciiEncoding.GetBytes(character)[0];
-                return (intAsciiCode);
+                return asciiEncoding.GetBytes(character)[0];
             }
             else
             {
@@ -332,8 +331,7 @@ namespace PTtestDemo
             {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
                 byte[] byteArray = new byte[] { (byte)asciiCode };
-                string strCharacter = asciiEncoding.GetString(byteArray);
-                return (strCharacter);
+                return asciiEncoding.GetString(byteArray);
             }
             else
             {
@@ -481,7 +479,7 @@ namespace PTtestDemo
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.StackTrace.ToString());
+                Console.WriteLine(ex.StackTrace);
                 isConn = false;
             }
             finally
@@ -581,10 +579,10 @@ namespace PTtestDemo
                 serialPort1.RtsEnable = true;
                 serialPort1.PortName = comboBox_COM.Text;
                 serialPort1.BaudRate = int.Parse(comboBox_baudrate.Text);
-                serialPort1.Parity = (System.IO.Ports.Parity)Enum.Parse(typeof(System.IO.Ports.Parity), "None");
+                serialPort1.Parity = System.IO.Ports.Parity.None;
                 serialPort1.DataBits = 8;
-                serialPort1.StopBits = (System.IO.Ports.StopBits)Enum.Parse(typeof(System.IO.Ports.StopBits), "One");
-                serialPort1.Handshake = (System.IO.Ports.Handshake)Enum.Parse(typeof(System.IO.Ports.Handshake), "XOnXOff");
+                serialPort1.StopBits = System.IO.Ports.StopBits.One;
+                serialPort1.Handshake = System.IO.Ports.Handshake.XOnXOff;
                 serialPort1.ReadBufferSize = 0x19000;
                 serialPort1.WriteBufferSize = 1024;
                 serialPort1.ReadTimeout = 1000;
@@ -699,8 +697,7 @@ namespace PTtestDemo
             }
             if (radioButton_DRV.Checked)
             {
-                IntPtr myPtr = new IntPtr(0);
-                myPtr = Marshal.StringToHGlobalAnsi(comboBox_DriverList.Text);
+                IntPtr myPtr = Marshal.StringToHGlobalAnsi(comboBox_DriverList.Text);
 
                 LanreFen.SendToDriver.ClosePrinter(myPtr);
                 return T_F = true;
@@ -710,7 +707,6 @@ namespace PTtestDemo
         //根据当前设备连接方式发送数据
         public bool SendData_Printer(byte[] str) 
         {
-            int import_datas;            
             
             bool T_F = false;
 
@@ -750,7 +746,7 @@ namespace PTtestDemo
                 }
                 catch (Exception er)
                 {
-                    Console.WriteLine(er.StackTrace.ToString());
+                    Console.WriteLine(er.StackTrace);
                 }
             }
             if (radioButton_USB.Checked)
@@ -781,8 +777,7 @@ namespace PTtestDemo
                 }
             }                      
 
-            import_datas = str.Length;
-            sentdatasbuffer = import_datas + sentdatasbuffer;
+            sentdatasbuffer += str.Length;
 
             if (g_is_chn)
                 label_mainstatus.Text = "当前状态: 已发送...  (" + System.DateTime.Now.ToString() + ")";

@@ -376,7 +376,7 @@ namespace PTtestDemo
                     break;
             }
             byte[] buff = Encoding.GetEncoding(EncodingType).GetBytes(txtSend.Text); //输入的编码
-            Int64 len = Convert.ToInt32(buff.Length);
+            Int64 len = buff.Length;
             string str_len = Convert.ToString(len);
             byte[] len_buff = Encoding.GetEncoding("GB18030").GetBytes(str_len);
 
@@ -408,7 +408,7 @@ namespace PTtestDemo
                     else if (checkBoxHex.Checked)
                     {
                         string str_buff = txtSend.Text.Trim().Replace(" ", "").Replace("\r\n", "");
-                        Int64 length_tmp = Convert.ToInt32(str_buff.Length);
+                        Int64 length_tmp = str_buff.Length;
                         if (length_tmp % 2 == 0)
                         {
                             byte[] databuff = HexStringToByteArray(str_buff);

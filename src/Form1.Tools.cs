@@ -459,7 +459,7 @@ namespace PTtestDemo
                 {
                     NewUsb.ReadDataFmUSB(ref readdata);
                     long finish_time = System.DateTime.Now.Ticks;
-                    double print_speed = Math.Floor((double)linecount * 3.75) / (finish_time - start_time);
+                    double print_speed = Math.Floor(linecount * 3.75) / (finish_time - start_time);
                     this.button_speedtest.Text = "测速:" + (print_speed * 10000000.0).ToString("f3") + " mm/s";
                 }
                 this.Close_Printer();
@@ -470,10 +470,9 @@ namespace PTtestDemo
         {
             FileStream fs = new FileStream(szFileName, FileMode.Open);
             BinaryReader br = new System.IO.BinaryReader(fs);
-            byte[] buffer = new byte[fs.Length];
             int szFileLength = Convert.ToInt32(fs.Length);
 
-            buffer = br.ReadBytes(szFileLength);
+            byte[] buffer = br.ReadBytes(szFileLength);
             fs.Close();
             return buffer;
         }
@@ -599,14 +598,12 @@ namespace PTtestDemo
                 FileStream fs = new FileStream(file, FileMode.Open);
                 BinaryReader br = new BinaryReader(fs);
                 int szFileLength = Convert.ToInt32(fs.Length);
-                byte[] readBuffer = new byte[szFileLength];
-                readBuffer = br.ReadBytes(szFileLength);
+                byte[] readBuffer = br.ReadBytes(szFileLength);
                 fs.Dispose();
 
                 byte[] DataLength = System.Text.Encoding.GetEncoding(54936).GetBytes(label_DataLength.Text.Replace("Data Length:","") + ",");//取出字符串数值，代填Data Length: 字符串为空白
                 string HexStr = this.label_CRC32Value.Text.Replace("CRC Value:", "");
-                int HexStrLength = Convert.ToInt32(HexStr.Length);
-                if (HexStrLength % 2 == 0)
+                if (HexStr.Length % 2 == 0)
                 {
                     byte[] CRCBytes = HexStringToByteArray(HexStr);
                     byte[] all = new byte[szFileLength + CustomCmd.Length + DataLength.Length + CRCBytes.Length + 1];
@@ -743,9 +740,7 @@ namespace PTtestDemo
         /// <returns></returns>
         private static int bytesToInt(byte[] src, int offset)
         {
-            int value;
-            value = (int)((src[offset] & 0xFF) | ((src[offset + 1] & 0xFF) << 8) | ((src[offset + 2] & 0xFF) << 16) | ((src[offset + 3] & 0xFF) << 24));
-            return value;
+            return (src[offset] & 0xFF) | ((src[offset + 1] & 0xFF) << 8) | ((src[offset + 2] & 0xFF) << 16) | ((src[offset + 3] & 0xFF) << 24);
         }
         /// <summary>
         /// int到byte[] 由低位到高位
@@ -1023,7 +1018,7 @@ namespace PTtestDemo
         // Displays the specified text in the list box.
         private void DisplayMessage(string message, ListBox lstBxMessages)
         {
-            lstBxMessages.Items.Insert(0, message.ToString());
+            lstBxMessages.Items.Insert(0, message);
         }
 
         private void GetMessageFromUdpClient()

@@ -265,8 +265,7 @@ namespace PTtestDemo
             byte[] mag = new byte[3] { 0x1B, 0x21, 0x01 };
             byte[] v = new byte[2] { 0x1B, 0x74 };
             byte[] codepage = new byte[1];
-            string[] codepagehex = new string[2];
-            codepagehex = comboBox_SetCodepage.Text.Split(':');
+            string[] codepagehex = comboBox_SetCodepage.Text.Split(':');
             if (Connect_Printer())
             {
                 SendData_Printer(cls);
@@ -603,56 +602,56 @@ namespace PTtestDemo
                                 {
                                     if (objBitmap.GetPixel(i, j * 8).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x80;
+                                        newRule += 0x80;
                                     }
                                 }
                                 if (j * 8 + 1 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 1).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x40;
+                                        newRule += 0x40;
                                     }
                                 }
                                 if (j * 8 + 2 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 2).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x20;
+                                        newRule += 0x20;
                                     }
                                 }
                                 if (j * 8 + 3 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 3).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x10;
+                                        newRule += 0x10;
                                     }
                                 }
                                 if (j * 8 + 4 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 4).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x08;
+                                        newRule += 0x08;
                                     }
                                 }
                                 if (j * 8 + 5 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 5).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x04;
+                                        newRule += 0x04;
                                     }
                                 }
                                 if (j * 8 + 6 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 6).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x02;
+                                        newRule += 0x02;
                                     }
                                 }
                                 if (j * 8 + 7 < objBitmap.Height && i < objBitmap.Width)
                                 {
                                     if (objBitmap.GetPixel(i, j * 8 + 7).ToArgb() < -8388608)
                                     {
-                                        newRule += (int)0x01;
+                                        newRule += 0x01;
                                     }
                                 }
                                 width1byte[width1byteindex] = (byte)newRule;
@@ -903,8 +902,7 @@ namespace PTtestDemo
             {
                 socket.Close();
             }
-            byte[] outputb = receive.Stream.ToArray();
-            return outputb;
+            return receive.Stream.ToArray();
         }
         private static void ReadCallback(IAsyncResult ar)
         {

@@ -50,7 +50,7 @@ namespace LanreFen
             index = 0;
             while (index < length)
             {
-                array[byteIndex] = Convert.ToByte(Convert.ToInt16(hexData.Substring(index, 2), 16));
+                array[byteIndex] = Convert.ToByte(hexData.Substring(index, 2), 16);
                 byteIndex++;
                 index += 2;
             }

@@ -150,8 +150,7 @@ namespace LanreFen.Using_Forms
 
         private bool Close_Printer()
         {
-            bool closed = fm1.Close_Printer();
-            return closed;
+            return fm1.Close_Printer();
         }
 
         #region udp search method
@@ -178,7 +177,7 @@ namespace LanreFen.Using_Forms
         /// <param name="message">要在消息框中显示的信息</param> 
         private void DisplayMessage(string message, ListBox lstBxMessages)
         {
-            lstBxMessages.Items.Insert(0, message.ToString());
+            lstBxMessages.Items.Insert(0, message);
         }
 
         /// <summary> 
@@ -273,7 +272,7 @@ namespace LanreFen.Using_Forms
             {
                 if (connect_udp())
                 {
-                    int length = uc.Send(data, data.Length, TargetEndpoint);
+                    uc.Send(data, data.Length, TargetEndpoint);
                     Form1.Delay(200);
                     disconnect_udp();
                 }
@@ -354,8 +353,7 @@ namespace LanreFen.Using_Forms
             byte[] parameter_array = new byte[1];
             parameter_array[0] = Convert.ToByte(strs[0]);
 
-            string str = "C" + comboBox_codepage.Text;
-            get_functioninfo(sender,str);
+            get_functioninfo(sender, "C" + comboBox_codepage.Text);
 
             if (Connect_Printer())
             {
@@ -465,8 +463,7 @@ namespace LanreFen.Using_Forms
                                         cm[4].ToString("X") + "-" +
                                         cm[5].ToString("X");
 
-            string str = textBox_setmac_r_fm4.Text ;
-            get_functioninfo(sender,str);
+            get_functioninfo(sender, textBox_setmac_r_fm4.Text);
 
             if (Connect_Printer())
             {
@@ -627,9 +624,7 @@ namespace LanreFen.Using_Forms
 
             byte[] para_arrary = Encoding.GetEncoding(54936).GetBytes(parameter);
 
-            byte[] returndata = fm1.CombineBytes(fm1.CombineBytes(fm1.CombineBytes(header, mac_arrary), header_ip), para_arrary);
-
-            return returndata;
+            return fm1.CombineBytes(fm1.CombineBytes(fm1.CombineBytes(header, mac_arrary), header_ip), para_arrary);
         }
 
         private void button_setip_udp_fm4_Click(object sender, EventArgs e)
@@ -670,7 +665,7 @@ namespace LanreFen.Using_Forms
 
         public void senddata_udp(byte[] data)
         {
-            int length = uc.Send(data, data.Length, TargetEndpoint);
+            uc.Send(data, data.Length, TargetEndpoint);
             mainstatus_fm4(functionid + " 已发送 " + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", DateTimeFormatInfo.InvariantInfo)); 
         }
 
@@ -1497,8 +1492,7 @@ namespace LanreFen.Using_Forms
             if (character.Length == 1)
             {
                 System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
-                int intAsciiCode = (int)asciiEncoding.GetBytes(character)[0];
-                return (intAsciiCode);
+                return asciiEncoding.GetBytes(character)[0];
             }
             else
             {
