@@ -74,7 +74,7 @@ static class Printer
                 {   // commands are matched on the last bytes received, so a command split over reads still counts
                     window.Add(buf[i]);
                     if (window.Count > 11) window.RemoveAt(0);
-                    byte[] reply = Command(window);
+                    byte[] reply = Answer(window);
                     if (reply == null) continue;
                     window.Clear();
                     if (reply.Length == 0) continue;
@@ -97,7 +97,7 @@ static class Printer
     }
 
     // The answer to the command the window ends with: null when none, empty when nothing is sent back.
-    static byte[] Command(List<byte> w)
+    static byte[] Answer(List<byte> w)
     {
         int c = w.Count;
         if (EndsWith(w, DipSet, 1)) { dip = w[c - 1]; Log("DIP switches set to " + dip.ToString("X2")); return new byte[0]; }

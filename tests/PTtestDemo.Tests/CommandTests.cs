@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PTtestDemo.Tests
 {
-    // Jobs 7 and 9 to 12: commands built from the controls, and the printer's answers shown.
+    // Commands built from the controls, and the printer's answers shown.
     public class CommandTests
     {
         static byte[] Bytes(params int[] values)

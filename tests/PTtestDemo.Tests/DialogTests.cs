@@ -7,7 +7,7 @@ using Xunit;
 
 namespace PTtestDemo.Tests
 {
-    // Jobs 8, 15 (commands list) and 16: the dialogs Form1 opens.
+    // The dialogs Form1 opens.
     public class DialogTests
     {
         [Fact]
@@ -40,7 +40,7 @@ namespace PTtestDemo.Tests
                 Ui.WaitForTimer();
                 Form setting = Ui.Dialog("Form4_SettingandTesting", () => Ui.Reach("button_settingentry").PerformClick());
                 Assert.NotSame(dialog, setting);
-                int open = printer.Open;
+                int open = printer.OpenConnections;
                 Ui.Do(() =>
                 {
                     foreach (string name in new[] { "button_covertocut", "button_SetDIP" })
@@ -52,7 +52,7 @@ namespace PTtestDemo.Tests
                 });
                 Assert.EndsWith("1F-1B-1F-A1-10-11-12-13-14-15-FF", BitConverter.ToString(printer.Received()));
                 Ui.Do(() => setting.Close());
-                Assert.Equal(open, printer.Open);
+                Assert.Equal(open, printer.OpenConnections);
             }
         }
 

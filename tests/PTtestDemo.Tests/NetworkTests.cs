@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PTtestDemo.Tests
 {
-    // Jobs 4, 5 and 6: the UDP search, the network settings over UDP, the ping.
+    // The UDP search, the network settings over UDP, the ping.
     public class NetworkTests
     {
         [Fact]

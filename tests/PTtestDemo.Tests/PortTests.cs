@@ -9,7 +9,7 @@ using Xunit;
 
 namespace PTtestDemo.Tests
 {
-    // Job 3: every port delivers what the send button builds.
+    // Every port delivers what the send button builds.
     public class PortTests
     {
         static void Send(string text)

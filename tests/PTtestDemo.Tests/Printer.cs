@@ -15,12 +15,12 @@ namespace PTtestDemo.Tests
         readonly MemoryStream received = new MemoryStream();
         readonly Dictionary<string, byte[]> replies = new Dictionary<string, byte[]>();
         readonly List<Socket> clients = new List<Socket>();
-        int open;
+        int openConnections;
 
         // The connections the program has opened and not yet closed.
-        public int Open
+        public int OpenConnections
         {
-            get { return open; }
+            get { return openConnections; }
         }
 
         public Printer()
@@ -44,7 +44,7 @@ namespace PTtestDemo.Tests
                     Socket client = listener.AcceptSocket();
                     lock (clients)
                         clients.Add(client);
-                    Interlocked.Increment(ref open);
+                    Interlocked.Increment(ref openConnections);
                     new Thread(() => Serve(client)) { IsBackground = true }.Start();
                 }
             }
@@ -73,7 +73,7 @@ namespace PTtestDemo.Tests
             }
             catch (SocketException) { }
             catch (ObjectDisposedException) { }
-            Interlocked.Decrement(ref open);
+            Interlocked.Decrement(ref openConnections);
         }
 
         // Waits until the received bytes have been quiet for a while, then gives them.

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace PTtestDemo.Tests
 {
-    // Jobs 13, 14, 15, 17 and 18: buffers, counting, file tools, languages and downloads, links and window.
+    // Buffers, counting, file tools, languages and downloads, links and window.
     public class ToolTests
     {
         [Fact]
