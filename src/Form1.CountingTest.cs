@@ -334,8 +334,8 @@ namespace PTtestDemo
                     break;
             }
             byte[] dtm_DrvTestPage = Resources.DriverTestPage;
-            byte[] dtm_DrvTestPage2 = Resources.PrintBlackBar; //BlackMark
-            byte[] dtm_DrvTestPage_SOT = Resources.onekeytestdata;
+            byte[] dtm_BlackBar = Resources.PrintBlackBar; //BlackMark
+            byte[] dtm_OneKeyTestPage = Resources.onekeytestdata;
             byte[] d1 = Encoding.GetEncoding(iEncoding).GetBytes(txtSend.Text);
             int dtime = System.Convert.ToInt32(txtTime.Text);            
             long iBeginCount = System.Convert.ToInt32(txtboxcountbegin.Text);

@@ -82,7 +82,7 @@ namespace PTtestDemo
         bool isConn, IS_LongConnect, IsSerialBusy, Is_Count, Is_RecData, Is_handshake, SelectBinFile;
         bool CountingStaus = true;      //计数状态, 开始即允许计数打印
         bool ReadCRCFile, CreatedCRCFile, ActivateL250, ActivateL300;
-        long countNUM, sentdatasbuffer;
+        long countNUM, sentdatascount;
         int SendData_Count;
         byte[] receiveData = new byte[0];
         Socket m_socket;

@@ -777,7 +777,7 @@ namespace PTtestDemo
                 }
             }                      
 
-            sentdatasbuffer += str.Length;
+            sentdatascount += str.Length;
 
             if (g_is_chn)
                 label_mainstatus.Text = "当前状态: 已发送...  (" + System.DateTime.Now.ToString() + ")";

@@ -262,8 +262,8 @@ namespace PTtestDemo
         {
 
             byte[] temp = new byte[16];
-            byte[] mag = new byte[3] { 0x1B, 0x21, 0x01 };
-            byte[] v = new byte[2] { 0x1B, 0x74 };
+            byte[] fontb = new byte[3] { 0x1B, 0x21, 0x01 };
+            byte[] selectcodepage = new byte[2] { 0x1B, 0x74 };
             byte[] codepage = new byte[1];
             string[] codepagehex = comboBox_SetCodepage.Text.Split(':');
             if (Connect_Printer())
@@ -275,7 +275,7 @@ namespace PTtestDemo
                 SendData_Printer(rowgap);
                 codepage[0] = 0x6b;
                 SendData_Printer(codepage);
-                SendData_Printer(v);
+                SendData_Printer(selectcodepage);
                 codepage[0] = byte.Parse(codepagehex[0]);
                 SendData_Printer(codepage);
                 SendData_Printer(enlarge);
@@ -311,7 +311,7 @@ namespace PTtestDemo
                 SendData_Printer(rowgap);
                 codepage[0] = 0x50;
                 SendData_Printer(codepage);
-                SendData_Printer(mag);
+                SendData_Printer(fontb);
                 SendData_Printer(enlarge);
                 SendData_Printer(comboBox_SetCodepage.Text);
                 SendData_Printer(lf);

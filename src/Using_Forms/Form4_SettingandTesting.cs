@@ -1045,9 +1045,9 @@ namespace LanreFen.Using_Forms
                     MessageBoxDefaultButton.Button1);
                 return;
             }
-            int pimage;
-            int cimage;
-            int rimage;
+            int bitmapwidth;
+            int bitmapheight;
+            int widthresult;
             int rows;
 
             openFileDialog_fm4.InitialDirectory = Application.StartupPath;
@@ -1067,31 +1067,31 @@ namespace LanreFen.Using_Forms
                     pictureBox_NVLogo.Width = BitImage.Width;
                     pictureBox_NVLogo.Height = BitImage.Height;
                     pictureBox_NVLogo.Image = BitImage;
-                     pimage = BitImage.Width;
-                     cimage = BitImage.Height;
-                    if ((pimage % 8) == 0)
-                        rimage = pimage;
+                     bitmapwidth = BitImage.Width;
+                     bitmapheight = BitImage.Height;
+                    if ((bitmapwidth % 8) == 0)
+                        widthresult = bitmapwidth;
                     else
-                        rimage = pimage + (8 - pimage % 8);
+                        widthresult = bitmapwidth + (8 - bitmapwidth % 8);
 
-                    if ((cimage % 8) == 0)
-                        rows = cimage/8;
+                    if ((bitmapheight % 8) == 0)
+                        rows = bitmapheight/8;
                     else
-                        rows = (cimage / 8)+1;
+                        rows = (bitmapheight / 8)+1;
 
                     SendData_Printer(nv_logo);
                     SendData_Printer(targetlogo);
 
                     byte[] Bitcolu = new byte[2];
-                    ConvertIntToByteArray(((Int16)(rimage / 8)), ref Bitcolu);
+                    ConvertIntToByteArray(((Int16)(widthresult / 8)), ref Bitcolu);
                     SendData_Printer(Bitcolu);
                     ConvertIntToByteArray(((Int16)(rows)), ref Bitcolu);
                   
                     SendData_Printer(Bitcolu);
 
-                    byte[] img_data = new byte[rimage * rows];
+                    byte[] img_data = new byte[widthresult * rows];
                     int img_ptr = 0;
-                    for (int x = 0; x < rimage; x++)
+                    for (int x = 0; x < widthresult; x++)
                     {
                         for (int y = 0; y < rows ; y++)
                         {
