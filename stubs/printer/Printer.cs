@@ -40,8 +40,9 @@ static class Printer
         int udpPort = args.Length > 1 ? int.Parse(args[1]) : 3000;
         try
         {   // the names Form1_Load and button_searchCOM read (Windows keeps them under HKLM\HARDWARE\DEVICEMAP)
-            Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\SerialComm").SetValue(@"\Device\Serial0", "COM1");
-            Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports").SetValue(@"\Device\Parallel0", @"\DosDevices\LPT1");
+            // closed at once, so Mono saves the values before the program that starts after "listening" reads them
+            using (var key = Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\SerialComm")) key.SetValue(@"\Device\Serial0", "COM1");
+            using (var key = Registry.LocalMachine.CreateSubKey(@"Hardware\DeviceMap\Parallel Ports")) key.SetValue(@"\Device\Parallel0", @"\DosDevices\LPT1");
             Log("registered COM1 and LPT1");
         }
         catch (Exception e) { Log("registry: " + e.Message); }
