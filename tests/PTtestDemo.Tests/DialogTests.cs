@@ -27,9 +27,7 @@ namespace PTtestDemo.Tests
                 string status = null;
                 Ui.Do(() =>
                 {
-                    Button selftest = Ui.Find<Button>(dialog, "button_selftest_receipt");
-                    ((TabControl)selftest.Parent.Parent).SelectedTab = (TabPage)selftest.Parent;
-                    selftest.PerformClick();
+                    Ui.Reach(Ui.Find<Button>(dialog, "button_selftest_receipt")).PerformClick();
                     status = Ui.Find<Label>(dialog, "label_mainstatus_fm4").Text;
                     dialog.Close();
                 });
@@ -44,11 +42,7 @@ namespace PTtestDemo.Tests
                 Ui.Do(() =>
                 {
                     foreach (string name in new[] { "button_covertocut", "button_SetDIP" })
-                    {
-                        Button button = Ui.Find<Button>(setting, name);
-                        ((TabControl)button.Parent.Parent).SelectedTab = (TabPage)button.Parent;
-                        button.PerformClick();
-                    }
+                        Ui.Reach(Ui.Find<Button>(setting, name)).PerformClick();
                 });
                 Assert.EndsWith("1F-1B-1F-A1-10-11-12-13-14-15-FF", BitConverter.ToString(printer.Received()));
                 Ui.Do(() => setting.Close());

@@ -138,7 +138,12 @@ namespace PTtestDemo.Tests
         // Brings the button's tab page and group to the front, as a person would, and gives the button.
         public static Button Reach(string button)
         {
-            Button control = Get<Button>(button);
+            return Reach(Get<Button>(button));
+        }
+
+        // The same for a button of a dialog.
+        public static Button Reach(Button control)
+        {
             for (Control parent = control; parent != null; parent = parent.Parent)
             {
                 if (parent is TabPage)
