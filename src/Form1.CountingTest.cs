@@ -948,6 +948,7 @@ namespace PTtestDemo
                     comboBox_COM.SelectedIndex = 0;
                 }
                 comboBox_COM.DroppedDown = true;
+                keyCOM.Close();
             }
             button_searchCOM.Visible = false;
             button_CleanCOM.Visible = true;

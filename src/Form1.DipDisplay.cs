@@ -68,7 +68,7 @@ namespace PTtestDemo
 
         private void serialPort1_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
         {
-            MessageBox.Show((new Win32Exception()).Message, "message", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
+            MessageBox.Show(e.EventType.ToString(), "message", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 
         }
 

@@ -635,9 +635,9 @@ namespace PTtestDemo
                 {
                     data[2] = Convert.ToByte(comboBox_beep_times.Text);
                     SendData_Printer(data);
-                    Close_Printer();
 
                 }
+                Close_Printer();
             }
         }
 
@@ -957,22 +957,27 @@ namespace PTtestDemo
             string new_name = AppDomain.CurrentDomain.BaseDirectory + "Printer SettingTool" + VER + ".exe";
             Stream stream = new FileStream(new_name, FileMode.Create);
 
-            byte[] bArr = new byte[blocksize];
-            int size = responseStream.Read(bArr, 0, bArr.Length);
-            while (size > 0)
+            try
             {
+                byte[] bArr = new byte[blocksize];
+                int size = responseStream.Read(bArr, 0, bArr.Length);
+                while (size > 0)
+                {
 
-                stream.Write(bArr, 0, size);
-                size = responseStream.Read(bArr, 0, bArr.Length);
-                iSpeed++;
-                progressBar_appdownload.PerformStep();
+                    stream.Write(bArr, 0, size);
+                    size = responseStream.Read(bArr, 0, bArr.Length);
+                    iSpeed++;
+                    progressBar_appdownload.PerformStep();
 
 
 
+                }
             }
-
-            stream.Close();
-            responseStream.Close();
+            finally
+            {
+                stream.Close();
+                responseStream.Close();
+            }
 
             return new_name;
         }
@@ -993,22 +998,27 @@ namespace PTtestDemo
 
             Stream stream = new FileStream(new_name, FileMode.Create);
 
-            byte[] bArr = new byte[blocksize];
-            int size = responseStream.Read(bArr, 0, bArr.Length);
-            while (size > 0)
+            try
             {
+                byte[] bArr = new byte[blocksize];
+                int size = responseStream.Read(bArr, 0, bArr.Length);
+                while (size > 0)
+                {
 
-                stream.Write(bArr, 0, size);
-                size = responseStream.Read(bArr, 0, bArr.Length);
-                iSpeed++;
-                progressBar_appdownload.PerformStep();
+                    stream.Write(bArr, 0, size);
+                    size = responseStream.Read(bArr, 0, bArr.Length);
+                    iSpeed++;
+                    progressBar_appdownload.PerformStep();
 
 
 
+                }
             }
-
-            stream.Close();
-            responseStream.Close();
+            finally
+            {
+                stream.Close();
+                responseStream.Close();
+            }
 
             return new_name;
         }
@@ -1047,7 +1057,7 @@ namespace PTtestDemo
                             {
                                 progressBar_appdownload.Value = 0;
                                 progressBar_appdownload.Visible = false;
-                                Process.Start("Printer SettingTool" + gs_version_lastest + ".exe", AppDomain.CurrentDomain.BaseDirectory);
+                                Process.Start(AppDomain.CurrentDomain.BaseDirectory + "Printer SettingTool" + gs_version_lastest + ".exe");
                                 Application.Exit();
                             }
                             else
@@ -1093,7 +1103,7 @@ namespace PTtestDemo
                             {
                                 progressBar_appdownload.Value = 0;
                                 progressBar_appdownload.Visible = false;
-                                Process.Start("Printer SettingTool" + gs_version_lastest + ".exe", AppDomain.CurrentDomain.BaseDirectory);
+                                Process.Start(AppDomain.CurrentDomain.BaseDirectory + "Printer SettingTool" + gs_version_lastest + ".exe");
                                 Application.Exit();
                             }
                             else

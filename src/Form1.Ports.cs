@@ -62,6 +62,7 @@ namespace PTtestDemo
                         {
                             cbb_USBList.Items.Add("USB" + usbport + ": " + all_usb[i].Substring(8, 17));
                         }
+                        rk.Close();
                     }
                     else
                     {
@@ -81,6 +82,7 @@ namespace PTtestDemo
                             {
                                 cbb_USBList.Items.Add("USB" + usbport + ": " + all_usb[i].Substring(8, 17));
                             }
+                            rk.Close();
                         }
                         else
                         {
@@ -116,6 +118,7 @@ namespace PTtestDemo
                 comboBox_Parallel.Sorted = true;
                 comboBox_Parallel.SelectedIndex = 0;
                 comboBox_Parallel.DropDownStyle = ComboBoxStyle.DropDownList;
+                paraRoot.Close();
             }
 
             if (keyCom != null)
@@ -136,6 +139,7 @@ namespace PTtestDemo
                 comboBox_baudrate.SelectedIndex = 1;
                 comboBox_baudrate.DropDownStyle = ComboBoxStyle.DropDownList;
                 gb_has_comport = true;
+                keyCom.Close();
             }
             else
             {
@@ -306,7 +310,7 @@ namespace PTtestDemo
                 if (arrNum[i] == tmp)
                 {
                     tmp = ra.Next(minValue, maxValue);
-                    getNum(arrNum, tmp, minValue, maxValue, ra);
+                    return getNum(arrNum, tmp, minValue, maxValue, ra);
                 }
             }
             return tmp;
@@ -329,7 +333,7 @@ namespace PTtestDemo
         {
             if (asciiCode >= 0 && asciiCode <= 255)
             {
-                System.Text.ASCIIEncoding asciiEncoding = new System.Text.ASCIIEncoding();
+                System.Text.Encoding asciiEncoding = System.Text.Encoding.GetEncoding(28591);
                 byte[] byteArray = new byte[] { (byte)asciiCode };
                 return asciiEncoding.GetString(byteArray);
             }
@@ -432,7 +436,8 @@ namespace PTtestDemo
             foreach (IPAddress ip in Ips)
             {
                 //获取IP地址并输出
-                label_PCIP_para.Text = ip.ToString();
+                if (ip.AddressFamily == AddressFamily.InterNetwork)
+                    label_PCIP_para.Text = ip.ToString();
             }
         }
 
@@ -512,6 +517,7 @@ namespace PTtestDemo
                         {
                             cbb_USBList.Items.Add("USB" + usbport + ": " + all_usb[i].Substring(8, 17));
                         }
+                        rk.Close();
                     }
                     else
                     {
@@ -531,6 +537,7 @@ namespace PTtestDemo
                             {
                                 cbb_USBList.Items.Add("USB" + usbport + ": " + all_usb[i].Substring(8, 17));
                             }
+                            rk.Close();
                         }
                         else
                         {
@@ -700,6 +707,7 @@ namespace PTtestDemo
                 IntPtr myPtr = Marshal.StringToHGlobalAnsi(comboBox_DriverList.Text);
 
                 LanreFen.SendToDriver.ClosePrinter(myPtr);
+                Marshal.FreeHGlobal(myPtr);
                 return T_F = true;
             }
             else return T_F;
@@ -716,8 +724,7 @@ namespace PTtestDemo
                 {
                     try
                     {
-                        UartSendData(str, str.Length);
-                        T_F = true;
+                        T_F = UartSendData(str, str.Length);
                     }
                     catch
                     {
@@ -758,8 +765,7 @@ namespace PTtestDemo
             {
                 try
                 {
-                    SendData2LPT(str);
-                    T_F = true;
+                    T_F = SendData2LPT(str);
                 }
                 catch
                 {
@@ -786,15 +792,16 @@ namespace PTtestDemo
             return T_F;
         }
 
-        private void SendData2LPT(byte[] str)
+        private bool SendData2LPT(byte[] str)
         {
             try
             {
                 NewUsb.SendData2LPT(comboBox_Parallel.Text, str);
-                
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 
@@ -906,8 +913,14 @@ namespace PTtestDemo
                 NewUsb.CloseUSBPort();
             }
         }
+        bool gb_exit_confirmed; //退出按钮已确认并保存设置
         protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
         {
+            if (gb_exit_confirmed)
+            {
+                base.OnClosing(e);
+                return;
+            }
             string exit_tip = closingtip_chn;
             if (g_is_chn) exit_tip = closingtip_chn;
             else if (g_is_eng) exit_tip = closingtip_eng;
@@ -930,6 +943,7 @@ namespace PTtestDemo
             if (dr == DialogResult.OK)
             {
                 SaveSettings();
+                gb_exit_confirmed = true;
                 Application.Exit();
             }
         }

@@ -73,6 +73,7 @@ namespace PTtestDemo
                 }
                 if ((GCComTestchkbox.Checked == false) && (QRCodeTestchkbox.Checked == false) && (PageModechkbox.Checked == false))
                 {
+                    Close_Printer();
                     MessageBox.Show("Please Select Commands Types!", "error", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
                 }
                 else
@@ -664,6 +665,7 @@ namespace PTtestDemo
                 }
                 catch
                 {
+                    Close_Printer();
                     MessageBox.Show("Logo error!");
                 }
             }
@@ -684,6 +686,7 @@ namespace PTtestDemo
                 return;
             }
             num[0] = Convert.ToByte(n);
+            printlogos[2] = num[0];
             if (!Connect_Printer())
             {
                 return;
@@ -723,8 +726,8 @@ namespace PTtestDemo
                 {
                     ContinuousSend(cutpaper, Convert.ToInt32(txtbox_timescutpaper.Text));
                     SendData_Printer(cls);
-                    Close_Printer();
                 }
+                Close_Printer();
             }
 
         }

@@ -84,6 +84,16 @@ namespace PTtestDemo.Tests
                 Ui.Click("button5");
             });
             Assert.Equal(gc, new ArraySegment<byte>(sent, 4, sent.Length - 4));
+
+            // continuous cut with no count given sends nothing and leaves no connection open
+            using (Printer printer = new Printer())
+            {
+                Ui.UseLan();
+                Ui.Text("txtbox_timescutpaper", "");
+                Ui.Click("button29");
+                Thread.Sleep(500);
+                Assert.Equal(0, printer.OpenConnections);
+            }
         }
 
         [Fact]
@@ -123,6 +133,15 @@ namespace PTtestDemo.Tests
                 Ui.Click("button26");
             });
             Assert.Equal(Bytes(0x1B, 0x40, 0x1C, 0x70, 0x01, 0x01), sent);
+
+            // the logo number entered is the one printed
+            sent = Sent(() =>
+            {
+                Ui.Text("textBox_PrintLogos", "2");
+                Ui.Check("radioButton_DH");
+                Ui.Click("button26");
+            });
+            Assert.Equal(Bytes(0x1B, 0x40, 0x1C, 0x70, 0x02, 0x02), sent);
         }
 
         [Fact]
