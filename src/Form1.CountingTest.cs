@@ -185,6 +185,9 @@ namespace PTtestDemo
             p.StartInfo.RedirectStandardOutput = true; //由調用程序獲取輸出信息 
             p.Start();
             p.StandardInput.WriteLine("ping " + pingAddress.ToString());
+            p.StandardInput.WriteLine("exit");
+            p.StandardOutput.ReadToEnd();
+            p.Close();
         }
 
         private byte[] GetCrc32(byte[] sourcedata)
@@ -285,6 +288,7 @@ namespace PTtestDemo
                     {
                         txtSend.AppendText(sline);
                     }
+                    sr.Close();
                 }
             }
             else if(button_openfile.Text == "选择文件")
@@ -478,7 +482,8 @@ namespace PTtestDemo
                         byte[] timelf = CombineBytes(CombineBytes(CombineBytes(cls, AlignRight), Encoding.GetEncoding(iEncoding).GetBytes(dtime)), lf);
                         CountHeader = CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf), timelf);
                     }
-                    CountHeader = CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf);
+                    else
+                        CountHeader = CombineBytes(CombineBytes(CombineBytes(CombineBytes(CombineBytes(cls, pntxt), numstr), new byte[3] { 0x1d, 0x21, 0x00 }), Encoding.GetEncoding(iEncoding).GetBytes("")), lf);
                     if (onekeytestchkbox.Checked == true && DrvTestDatachkbox.Checked == false)
                     {
                         SendData_Printer(CombineBytes(CountHeader, dtm_OneKeyTestPage));
@@ -669,7 +674,7 @@ namespace PTtestDemo
             mHex = mHex.Replace(" ", "");
             if (mHex.Length <= 0) return "";
             byte[] vBytes = new byte[mHex.Length / 2];
-            for (int i = 0; i < mHex.Length; i += 2)
+            for (int i = 0; i + 1 < mHex.Length; i += 2)
                 if (!byte.TryParse(mHex.Substring(i, 2), NumberStyles.HexNumber, null, out vBytes[i / 2]))
                     vBytes[i / 2] = 0;
             return Encoding.Default.GetString(vBytes);
@@ -705,9 +710,9 @@ namespace PTtestDemo
 
         private void ShutdownLongConnect()//斷開連線
         {
-            if (_scm == null || !_scm._socket.Connected) return;
+            if (_scm == null) return;
             _scm._isConnected = false;
-            _scm._socket.Shutdown(SocketShutdown.Both);
+            if (_scm._socket.Connected) _scm._socket.Shutdown(SocketShutdown.Both);
             _scm._socket.Close();
             IS_LongConnect = false;
         }   //20180614修改

@@ -128,8 +128,7 @@ namespace PTtestDemo
                     MessageBox.Show("Please select item.");
                 }
             }
-
-            if ((txtBoxBuffer1.Text != "") || ((txtBoxBuffer1.Text == "") && (txtBoxBuffer2.Text == "")))
+            else if ((txtBoxBuffer1.Text != "") || ((txtBoxBuffer1.Text == "") && (txtBoxBuffer2.Text == "")))
             {
                 txtBoxBuffer2.Text = ""; //clear buffer2 空信息则不进入此段
                 txtBoxBuffer2.Text = txtBoxBuffer1.Text;//拷贝高区到低区
@@ -212,6 +211,8 @@ namespace PTtestDemo
                     sw.Close();
                     sr.Close();
                 }
+                else
+                    sw.Close();
             }
         }
         #endregion
@@ -318,6 +319,8 @@ namespace PTtestDemo
                         Hex2Bin.HexFileToBinFile(ff);
                     }
                 }
+                else
+                    sw.Close();
             }
         }
         private void timer3_Tick(object sender, EventArgs e)
@@ -415,7 +418,7 @@ namespace PTtestDemo
                 if (arrNum[i] == tmp)
                 {
                     tmp = (byte)ra.Next(minValue, maxValue);
-                    getNum(arrNum, tmp, minValue, maxValue, ra);
+                    return getNum(arrNum, tmp, minValue, maxValue, ra);
                 }
             }
             return tmp;
@@ -505,6 +508,7 @@ namespace PTtestDemo
                 if (this.Connect_Printer() == true)
                 {
                     this.SendData_Printer(this.ReadBinFile(fullcommandstr));
+                    this.Close_Printer();
                 }
             }
             finally
@@ -520,8 +524,8 @@ namespace PTtestDemo
             fileDialog.Filter = "所有文件(*.*)|*.*";
             if (fileDialog.ShowDialog() == DialogResult.OK)
             {
-                string file = fileDialog.FileName; //取出文件路经
-                Hex2Bin.HexFileToBinFile(file);
+                foreach (string file in fileDialog.FileNames) //取出文件路经
+                    Hex2Bin.HexFileToBinFile(file);
             }
 
         }
@@ -577,7 +581,7 @@ namespace PTtestDemo
                 string CRCValue = CRC32.GetFileCRC32(file) ;
                 if (CRCValue.Length < 8)
                 {
-                    label_CRC32Value.Text = "CRC Value:" + CRCValue.Insert(0, "0");
+                    label_CRC32Value.Text = "CRC Value:" + CRCValue.PadLeft(8, '0');
                     ReadCRCFile = true;
                 }
                 else
@@ -615,7 +619,7 @@ namespace PTtestDemo
                     Comma.CopyTo(all, CustomCmd.Length + DataLength.Length + readBuffer.Length);
                     CRCBytes.CopyTo(all, CustomCmd.Length + DataLength.Length + readBuffer.Length + 1);
 
-                    string Newfile = file.Replace(".bin", "_OK.bin");
+                    string Newfile = file.Insert(file.LastIndexOf('.'), "_OK");
                     FileStream Newfs = new FileStream(Newfile, FileMode.Create);//创建目标文件 
                     BinaryWriter bw = new BinaryWriter(Newfs);
                     bw.Write(all, 0, all.Length);

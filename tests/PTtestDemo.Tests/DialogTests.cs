@@ -16,13 +16,7 @@ namespace PTtestDemo.Tests
             using (Printer printer = new Printer())
             {
                 Ui.UseLan();
-                Ui.Do(() =>
-                {
-                    TreeView tree = Ui.Get<TreeView>("treeView_printertype");
-                    tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
-                });
-                Ui.Click("button_checkport");
-                Ui.WaitForTimer();
+                Ui.CheckPort();
                 Form dialog = Ui.Dialog("Form4_SettingandTesting", () => Ui.Reach("button_testingentry").PerformClick());
                 string status = null;
                 Ui.Do(() =>

@@ -1,4 +1,7 @@
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -72,6 +75,13 @@ namespace PTtestDemo.Tests
             });
             Ui.Click("button_ping_test");
             Ui.Do(() => Assert.Equal("结果:已在线", Ui.Get<Label>("label_ping_result").Text));
+
+            // Ping测试 runs the ping in cmd.exe and ends it
+            string typed = Path.Combine(Path.GetTempPath(), "pttest-cmd");
+            File.Delete(typed);
+            Ui.Tool("cmd.exe", "while read line; do echo \"$line\" >> " + typed + "; [ \"$line\" = exit ] && exit; done");
+            Ui.Click("btntiming");
+            Assert.Equal(new[] { "ping 127.0.0.1", "exit" }, File.ReadAllLines(typed));
         }
     }
 }

@@ -33,6 +33,14 @@ namespace PTtestDemo.Tests
                 Ui.UseLan();
                 Send("LAN short");
                 Assert.Equal("LAN short", Encoding.ASCII.GetString(printer.Received()));
+
+                // a chosen file printed directly: its bytes, and no connection left open
+                string file = Path.Combine(Path.GetTempPath(), "pttest-print.txt");
+                File.WriteAllText(file, "FILE");
+                Ui.ChooseFile(() => Ui.Reach("button_openfile").PerformClick(), file);
+                Ui.Click("button_DRVPrint");
+                Assert.Equal("LAN shortFILE", Encoding.ASCII.GetString(printer.Received()));
+                Assert.Equal(0, printer.OpenConnections);
             }
 
             // a printer that takes no more connections: the connection times out, and the status says so
@@ -104,8 +112,17 @@ namespace PTtestDemo.Tests
                 Send("first");
                 Thread.Sleep(1000);
                 Send("LONG");
-                Ui.Check("checkBox_LongConnect", false);
                 Assert.EndsWith("LONG", Encoding.ASCII.GetString(printer.Received()));
+            }
+
+            // the printer went away and a send failed: ending the long connection lets the next send reach the printer
+            Send("lost");
+            Send("lost");
+            Ui.Check("checkBox_LongConnect", false);
+            using (Printer printer = new Printer())
+            {
+                Send("SHORT");
+                Assert.Equal("SHORT", Encoding.ASCII.GetString(printer.Received()));
             }
         }
     }

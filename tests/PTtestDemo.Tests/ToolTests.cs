@@ -29,6 +29,17 @@ namespace PTtestDemo.Tests
             {
                 Assert.Equal("buffer one", Ui.Get<TextBox>("txtBoxBuffer1").Text);
                 Assert.Equal("buffer two", Ui.Get<TextBox>("txtSend").Text);
+                Ui.Get<CheckBox>("chkbox_UseListbox").Checked = true;
+                Ui.Get<ListBox>("listbox_databuff1").SelectedIndex = 0;
+            });
+
+            // in list mode the copy moves the chosen line and leaves the hidden text boxes alone
+            Ui.Click("buttonCopy6");
+            Ui.Do(() =>
+            {
+                Assert.Equal(Ui.Get<ListBox>("listbox_databuff1").Items[0], Ui.Get<ListBox>("listbox_databuff2").Items[Ui.Get<ListBox>("listbox_databuff2").Items.Count - 1]);
+                Assert.Equal("buffer two", Ui.Get<TextBox>("txtBoxBuffer2").Text);
+                Ui.Get<CheckBox>("chkbox_UseListbox").Checked = false;
             });
         }
 
@@ -65,6 +76,20 @@ namespace PTtestDemo.Tests
                 Assert.InRange(printer.Received().Length - 3, 1, 10);
                 Ui.Do(() => Assert.Equal("0", Ui.Get<Label>("label_countNUM").Text));
             }
+
+            // one ticket (start = end) with the timestamp: the header carries the time
+            using (Printer printer = new Printer())
+            {
+                Ui.Do(() =>
+                {
+                    Ui.Get<CheckBox>("checkBoxtimestamp").Checked = true;
+                    Ui.Get<TextBox>("txtboxcountend").Text = "1";
+                });
+                Ui.Click("btntocount");
+                Assert.Matches(@"\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\nT$", Encoding.ASCII.GetString(printer.Received()));
+                Ui.Click("btnendtocount");
+                Ui.Check("checkBoxtimestamp", false);
+            }
         }
 
         [Fact]
@@ -74,6 +99,36 @@ namespace PTtestDemo.Tests
             File.WriteAllLines(hex, new[] { ":020000000102FB", ":02000400030473", ":00000001FF" });
             typeof(Form1).Assembly.GetType("LanreFen.Hex2Bin").GetMethod("HexFileToBinFile").Invoke(null, new object[] { hex });
             Assert.Equal(new byte[] { 0x01, 0x02, 0xFF, 0xFF, 0x03, 0x04 }, File.ReadAllBytes(Path.ChangeExtension(hex, "bin")));
+
+            // on the pro page: two HEX files chosen at once both become BIN files
+            string other = Path.Combine(Path.GetTempPath(), "pttest-2.hex");
+            File.Copy(hex, other, true);
+            File.Delete(Path.ChangeExtension(other, "bin"));
+            Ui.Text("textBox_CMD", "pro");
+            Ui.WaitForTimer();
+            Ui.ChooseFile(() => Ui.Reach("button_hex2bin").PerformClick(), "\"" + hex + "\" \"" + other + "\"");
+            Assert.Equal(File.ReadAllBytes(Path.ChangeExtension(hex, "bin")), File.ReadAllBytes(Path.ChangeExtension(other, "bin")));
+
+            // a merge whose second file is not chosen keeps the first file's lines but its end record
+            Ui.ChooseFile(() => Ui.Reach("btn_MergeHex").PerformClick(), hex);
+            Ui.ChooseFile(() => { }, null);
+            Assert.Equal(new[] { ":020000000102FB", ":02000400030473" }, File.ReadAllLines(Path.Combine(Path.GetTempPath(), "pttest_All.hex")));
+
+            // a .BIN file whose CRC-32 (0012D20A) begins with two zeros: all 8 digits, and the new file beside it
+            string firmware = Path.Combine(Path.GetTempPath(), "pttest-crc.BIN");
+            File.WriteAllText(firmware, "62");
+            Ui.ChooseFile(() => Ui.Reach("button_CRCSend").PerformClick(), firmware);
+            Ui.Do(() =>
+            {
+                Assert.Equal("CRC Value:0012D20A", Ui.Get<Label>("label_CRC32Value").Text);
+                Ui.Get<CheckBox>("checkBox_CreateFile").Checked = true;
+            });
+            Ui.WaitForTimer();
+            Ui.Click("button_CreateCRCFile");
+            Ui.Check("checkBox_CreateFile", false);
+            Assert.Equal("62", File.ReadAllText(firmware));
+            Assert.Equal(Encoding.ASCII.GetBytes("\x1Fupgrade_firmware 2,62,").Concat(new byte[] { 0x00, 0x12, 0xD2, 0x0A }),
+                File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "pttest-crc_OK.BIN")));
 
             File.WriteAllText(hex, "123456789");
             Assert.Equal("CBF43926", CRC32.GetFileCRC32(hex));
@@ -88,14 +143,7 @@ namespace PTtestDemo.Tests
             using (Printer printer = new Printer())
             {
                 Ui.UseLan();
-                Ui.Text("textBox_CMD", "pro");
-                Ui.WaitForTimer();
-                Form dialog = Ui.Dialog("DialogForm", () => Ui.Reach("button_UpgradeFontLibrary").PerformClick());
-                Ui.Do(() =>
-                {
-                    dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = font;
-                    dialog.Controls.OfType<Button>().First(button => button.Text == "Open").PerformClick();
-                });
+                Ui.ChooseFile(() => Ui.Reach("button_UpgradeFontLibrary").PerformClick(), font);
                 byte[] sent = printer.Received();
                 Ui.Text("textBox_CMD", "");
                 Assert.Equal(new byte[] { 0x1F, 0x1B, 0x1F, 0x20, 0x10, 0x01, 0x20, 0x02, 0xA5, 0x01, 0x00, 0x00 }, sent.Take(12));
@@ -158,12 +206,9 @@ namespace PTtestDemo.Tests
         [Fact]
         public void LinksOpenInTheBrowserAndTheWindowCanStayOnTop()
         {
-            string bin = Path.Combine(Path.GetTempPath(), "pttest-bin"), opened = Path.Combine(bin, "opened");
-            Directory.CreateDirectory(bin);
+            string opened = Path.Combine(Path.GetTempPath(), "pttest-opened");
             File.Delete(opened);
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > " + opened + "\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Ui.Tool("xdg-open", "echo \"$@\" > " + opened);
 
             Ui.Do(() => Ui.Get<ToolStripMenuItem>("ToolStripMenuItem_drvdl").PerformClick());
             Ui.Check("checkBox_TopMost");

@@ -115,11 +115,31 @@ namespace PTtestDemo.Tests
             {
                 Thread.Sleep(100);
                 Form dialog = null;
-                Form.Invoke(new Action(() => dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name)));
+                Form.Invoke(new Action(() => dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == name && f.Visible)));
                 if (dialog != null)
                     return dialog;
             }
             throw new TimeoutException(name + " did not open");
+        }
+
+        // Answers the file dialog that the action opens as a person types the file's path (several, each in quotes), or
+        // cancels it for null; returns once the action has gone on from the dialog.
+        public static void ChooseFile(Action open, string paths)
+        {
+            Form dialog = Dialog("DialogForm", open);
+            bool shown = true;
+            Do(() =>
+            {
+                if (paths != null)
+                    dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = paths;
+                dialog.Controls.OfType<Button>().First(button => button.Text == (paths != null ? "Open" : "Cancel")).PerformClick();
+            });
+            for (int i = 0; i < 50 && shown; i++)
+            {
+                Thread.Sleep(100);
+                Do(() => shown = dialog.Visible);
+            }
+            Do(() => { });
         }
 
         public static object Call(string method, params object[] args)
@@ -184,6 +204,29 @@ namespace PTtestDemo.Tests
         public static void Select(string combo, int index)
         {
             Do(() => Get<ComboBox>(combo).SelectedIndex = index);
+        }
+
+        // Picks the first receipt model and checks the port, which enables the setting and testing buttons.
+        public static void CheckPort()
+        {
+            Do(() =>
+            {
+                TreeView tree = Get<TreeView>("treeView_printertype");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
+            });
+            Click("button_checkport");
+            WaitForTimer();
+        }
+
+        // Puts a program of the test's own, a shell script, first on PATH under the name the program starts.
+        public static void Tool(string name, string script)
+        {
+            string bin = Path.Combine(Path.GetTempPath(), "pttest-bin"), path = Environment.GetEnvironmentVariable("PATH");
+            Directory.CreateDirectory(bin);
+            File.WriteAllText(Path.Combine(bin, name), "#!/bin/sh\n" + script + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, name)).WaitForExit();
+            if (!path.StartsWith(bin + ":"))
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
         }
 
         // The LAN port at this machine's printer of the test.
