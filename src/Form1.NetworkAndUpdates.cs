@@ -51,6 +51,7 @@ namespace PTtestDemo
             }
             catch
             {
+                b_udpconnectstatus = false;
                 if (g_is_chn)
                 {
                     label_mainstatus.Text = "当前状态: 无法搜索，请检查设备网口配置1!";
@@ -93,6 +94,7 @@ namespace PTtestDemo
             }
             catch
             {
+                disconnect_udp();
                 if (g_is_chn)
                 {
                     label_mainstatus.Text = "当前状态: 无法搜索，请检查设备网口配置2!";

@@ -260,7 +260,8 @@ namespace LanreFen.Using_Forms
             }
             catch
             {
-
+                b_udpconnectstatus = false;
+                mainstatus_fm4("无法搜索，请检查设备网口配置1!");
             }
             return b_udpconnectstatus;
         }
@@ -279,7 +280,7 @@ namespace LanreFen.Using_Forms
             }
             catch
             {
-
+                disconnect_udp();
             }
            
         }
@@ -1035,7 +1036,6 @@ namespace LanreFen.Using_Forms
             int Num;
             byte[] targetlogo = new byte[1];
             Num = Convert.ToInt32(textBox_PrintLogos.Text);
-            targetlogo[0] = Convert.ToByte(Num);
             if (Num > 254)
             {
                 MessageBox.Show(
@@ -1045,6 +1045,7 @@ namespace LanreFen.Using_Forms
                     MessageBoxDefaultButton.Button1);
                 return;
             }
+            targetlogo[0] = Convert.ToByte(Num);
             int bitmapwidth;
             int bitmapheight;
             int widthresult;
@@ -1170,7 +1171,6 @@ namespace LanreFen.Using_Forms
             byte[] targetlogo = new byte[1];
 
             Num = Convert.ToInt32(textBox_PrintLogos.Text);
-            targetlogo[0] = Convert.ToByte(Num);
             if (Num > 254)
             {
                 MessageBox.Show(
@@ -1180,6 +1180,7 @@ namespace LanreFen.Using_Forms
                     MessageBoxDefaultButton.Button1);
                 return;
             }
+            targetlogo[0] = Convert.ToByte(Num);
 
             string logoname = "第" + textBox_PrintLogos.Text + "张 NVLogo";
             if (Connect_Printer())
@@ -1246,7 +1247,7 @@ namespace LanreFen.Using_Forms
         /// <returns></returns>
         public static bool validateNum(string strNum)
         {
-            return Regex.IsMatch(strNum, "^[0-9]*$");
+            return Regex.IsMatch(strNum, "^[0-9]+$");
         }
 
         private void button_BMMaxLength_Click(object sender, EventArgs e)
@@ -1509,7 +1510,7 @@ namespace LanreFen.Using_Forms
                 if (arrNum[j] == tmp)
                 {
                     tmp = ra.Next(minValue, maxValue);
-                    getNum(arrNum, tmp, minValue, maxValue, ra);
+                    return getNum(arrNum, tmp, minValue, maxValue, ra);
                 }
             }
             return tmp;

@@ -62,6 +62,28 @@ namespace PTtestDemo.Tests
                 string sent = printer.Received();
                 Assert.StartsWith("B[", sent);
                 Assert.EndsWith("]YJKE02GPRINTERGPI127.0.0.9", sent);
+
+                // the setting dialog's LAN page: with the UDP port taken, a setting says so and sends nothing
+                using (new Printer())
+                {
+                    Ui.UseLan();
+                    Ui.CheckPort();
+                    Form setting = Ui.Dialog("Form4_SettingandTesting", () => Ui.Reach("button_settingentry").PerformClick());
+                    Ui.WaitForTimer();
+                    Ui.Do(() => Ui.Reach(Ui.Find<Button>(setting, "button_setip_udp_fm4")).PerformClick());
+                    using (Socket taken = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+                    {
+                        taken.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                        taken.Bind(new IPEndPoint(IPAddress.Any, 3014));
+                        Ui.Do(() => Ui.Reach(Ui.Find<Button>(setting, "button_netmask_fm4")).PerformClick());
+                    }
+                    Ui.Do(() =>
+                    {
+                        Assert.Contains("无法搜索", Ui.Find<Label>(setting, "label_mainstatus_fm4").Text);
+                        setting.Close();
+                    });
+                }
+                Assert.EndsWith("]YJKE02GPRINTERGPI127.0.0.1", printer.Received());
             }
         }
 
